@@ -656,6 +656,15 @@ namespace LedControl
             }
         }
 
+        // Mono 的 IPAddress.Broadcast 是不可序列化的只读子类，保存前换成同值的普通 IPAddress
+        [System.Runtime.Serialization.OnSerializing]
+        private void OnSerializing(System.Runtime.Serialization.StreamingContext context)
+        {
+            ip = new IPAddress(ip.GetAddressBytes());
+            userip = new IPAddress(userip.GetAddressBytes());
+            sourceIP = new IPAddress(sourceIP.GetAddressBytes());
+        }
+
         //构造函数
         public LedPanel(string fileName,string Desc)
         {

@@ -25,6 +25,13 @@ namespace LedControl
         Image = 2,
         Rcet = 4,
         ImageList = 8,
+        BMPResult = 16,
+        ImgResult = Image,
+        RecList = Rcet,
+        BMPList = ImageList,
+        // 预览刷新取合成图、矩形和位图列表
+        Update = Image | Rcet | ImageList,
+        ReceiveCountDown = Update,
     }
 
     //内容类型
@@ -48,8 +55,27 @@ namespace LedControl
         /// Txt is an alias of PicOrTxt (2). Both names parse to and compare as the same value.
         /// </summary>
         Txt = 2,
+        SystemDate = 11,
         Image = 12,
         Table = 13,
+        Show = Marquee,
+        SingleLineText = Marquee,
+        Text = Marquee,
+        Pic = PicOrTxt,
+        PicText = PicOrTxt,
+        MultilineText = PicOrTxt,
+        Rtf = Txt,
+        LedContentRtf = Txt,
+        // Word表格保存为RTF文件，按文本显示
+        MsWord = Txt,
+        GifOrBmp = Image,
+        Picture = Image,
+        ZHL = Table,
+        Countdown = CountDown,
+        CoutDown = CountDown,
+        SystemTime = Clock,
+        // 模拟钟
+        CLOCK = Dial,
     }
 
     //计时方向
@@ -57,6 +83,8 @@ namespace LedControl
     {
         Up = 1,
         Down = 2,
+        CountUp = Up,
+        CountDown = Down,
     }
 
     //显示方式
@@ -75,6 +103,9 @@ namespace LedControl
         EveryDay = 0,
         Date = 1,
         Week = 2,
+        Everyday = EveryDay,
+        // 一直播放
+        All = EveryDay,
     }
 
     //行扫描方式
@@ -83,6 +114,9 @@ namespace LedControl
         line4 = 0,
         line8 = 1,
         line16 = 2,
+        Q4S = line4,
+        Q8S = line8,
+        Q16S = line16,
     }
 
     //模组类型
@@ -113,11 +147,48 @@ namespace LedControl
         ZH_M3 = 19,
         ZH_Z0 = 20,
         ZH_Z3 = 21,
+        P75_None = 22,
+        P75_Red = 23,
+        P75_White = 24,
+        P10_Full = 25,
+        P8_Full = 26,
+        P12_Full = 27,
+        P16_Full = 28,
+        P8_Double_Full = 29,
+        P26 = 30,
+        P7 = 31,
+        U_Y110_A = 32,
+        U_Y110_B = 33,
+        U_Y120_A = 34,
+        U_Y120_B = 35,
+        U_Y80_A = 36,
+        U_Y80_B = 37,
+        U30 = 38,
+        U50_16 = 39,
+        U50_32 = 40,
+        U50_T = 41,
+        T_P10_TU = 42,
+        T_P10 = 43,
+        T_P15_TU = 44,
+        T_P15 = 45,
+        N_P10_L = 46,
+        N_P10_R = 47,
+        N_P16 = 48,
+        H_Y120 = 49,
+        H_D120_W = 50,
+        H_Y160 = 51,
+        H_Y160_T = 52,
+        H_WP10 = 53,
+        AS10Series = 54,
+        AS12Series = 55,
+        AS13Series = 56,
+        AS16Series = 57,
         /// <summary>
-        /// MAX equals the number of real models, 22. NUL lies outside the table range.
+        /// MAX equals the number of real models, 58. NUL lies outside the table range.
         /// </summary>
-        MAX = 22,
+        MAX = 58,
         NUL = 255,
+        Unkown = NUL,
     }
 
     //播放模式
@@ -130,6 +201,14 @@ namespace LedControl
         Fixed = 240,
         Order = 241,
         Lock = 1,
+        Schedule = Timer,
+        OpenSource = Timer,
+        FixedTime = Fixed,
+        FixedPlay = Fixed,
+        PlayNum = Order,
+        OrderPlay = Order,
+        MinimumNumberOfPlays = Order,
+        Lockup = Lock,
     }
 
     //通讯方式
@@ -138,6 +217,13 @@ namespace LedControl
         SerialPort = 0,
         Ethernet = 1,
         USB = 2,
+        GPRS = 3,
+        WirelessAndModem = 4,
+        COM = SerialPort,
+        Serial = SerialPort,
+        Ethenet = Ethernet,
+        // U盘方式只在生成数据时设置
+        UDiskNotOffLuminance = USB,
     }
 
     //分区类型
@@ -154,6 +240,9 @@ namespace LedControl
         Humidity = 8,
         Noise = 9,
         Lunar = 10,
+        None = nul,
+        PicText = PicOrTxt,
+        Clock = Time,
     }
 
     //温度单位
@@ -180,6 +269,13 @@ namespace LedControl
         Saturday = 64,
         Sunday = 1,
         All = 127,
+        WEEK1 = Sunday,
+        WEEK2 = Monday,
+        WEEK4 = Tuesday,
+        WEEK8 = Wednesday,
+        WEEK16 = Thursday,
+        WEEK32 = Friday,
+        WEEK64 = Saturday,
     }
 
     //行类型
