@@ -7,7 +7,19 @@ namespace LedControlDisplay
         Default = 0,                    //默认语言
         CN = 1,                         //简体中文
         EN = 2,                         //英文            
-        HB = 3,                         //繁体中文
+        HB = 3,                         //希伯来文
+        ChineseTraditional = 4,         //繁体中文
+
+        Origin = Default,
+        Chinese = CN,
+        ChineseSimplified = CN,
+        SimplifiedChinese = CN,
+        中文简体 = CN,
+        English = EN,
+        英文 = EN,
+        Hebrew = HB,
+        TraditionalChinese = ChineseTraditional,
+        中文繁体 = ChineseTraditional,
     };
     /// <summary>
     /// The handler field is not serialized, so a deserialized instance starts with no subscribers.

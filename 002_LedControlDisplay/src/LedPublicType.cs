@@ -28,7 +28,29 @@ namespace LedControlDisplay
         BackImage = 64,     //处理部分
         UnLoadContent=128, //死计算
 
-        All = 255
+        All = 255,
+
+        //调用方使用的别名
+        IconList = LoadNode,
+        Tree = LoadNode,                //重建节点树
+        Properties = Attribute,
+        LedSubarea = Attribute,         //显示子区域属性
+        MainPanel = Draw,
+        DisPanel = Draw,
+        ContentAreaPanel = BackImage,   //只画节目边框
+        Edges = BackImage,
+        Screen = Attribute | Draw,      //属性并重画
+        LedDisplayEdit = Attribute | Draw,
+        TransferTable = Attribute | Draw,
+        CONTENT = Draw,
+        OTHER = Draw,
+        DisMode = Draw,
+        DisSubareaSel = Draw,
+        RefreshContent = Draw,
+        LedDisplayRtfStudy = Draw,
+        OnlyGrid = Draw,
+        TableTransPre = Draw,
+        WriteDefaultControl = Draw
     };
 
     #endregion
@@ -52,6 +74,12 @@ namespace LedControlDisplay
         None,       //未到达指定状态
         Error,      //未完成TASK异常
         End,        //完成TASK
+        Message,    //超时结束,原因在Process.Message
+
+        Err = Error,
+        Finish = End,
+        Ok = End,
+        Success = End,
     };
 
     #endregion
@@ -70,7 +98,10 @@ namespace LedControlDisplay
     public enum LedPlayType : byte
     {
         Item,
-        Screen
+        Screen,
+
+        TPlay = Screen,         //播放整屏
+        TPlayPause = Item       //播放当前节目
     };
 
     public delegate void LedPlayEventDelegate(object sender, EventArgs e);

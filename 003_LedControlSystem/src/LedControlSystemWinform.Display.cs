@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 
 using LedCommunicationService;
-using LedCommunicationSegment;
 
 using LedControl;
 using LedControlDisplay;

@@ -416,7 +416,7 @@ namespace LedControlSystem
             int t = (sender as ComboBox).SelectedIndex;
 
             if (t >= 0)
-                ledsys.Panel.Item.Subarea.Content.EntrySpeed = Convert.ToInt16(t);
+                ledsys.Panel.Item.Subarea.Content.ExitSpeed = Convert.ToInt16(t);
         }
 
         private void MarqueeEdgesBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -257,7 +257,7 @@ namespace LedControlSystem
             添加动画ToolStripMenuItem.Tag = LedSubareaType.None;
             AddDialToolStripMenuItem.Tag = LedSubareaType.Dial;
             AddClockToolStripMenuItem.Tag = LedSubareaType.Clock;
-            AddCountDowmToolStripMenuItem.Tag = LedSubareaType.None;
+            AddCountDowmToolStripMenuItem.Tag = LedSubareaType.CountDown;
             AddTempToolStripMenuItem.Tag = LedSubareaType.Temp;
             添加湿度ToolStripMenuItem.Tag = LedSubareaType.None;
             添加噪音ToolStripMenuItem.Tag = LedSubareaType.None;

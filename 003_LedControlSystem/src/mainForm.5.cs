@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using System.Data;
 using System.Resources;
 using System.Diagnostics;
-using Base;
 using LedControl;
 using SerialportFunction;
 using LedGraphics;
 using LedCommunicationService;
 using LedControlDisplay;
 using LedPublic;
-using LedTestSample;
 using Microsoft.Office.Interop;
 using System.Text;
 using System.Windows.Forms.VisualStyles;
@@ -25,7 +23,6 @@ namespace LedControlSystem
         public LedSystemProject ledsys;                                                      //工程系统
         public System.Resources.ResourceManager LedResM;                                     //资源
         public LedSysSubDisplay LedSysSubDis;                                                //子区域显示
-        public bool FindUpdataFlag;                                                          //查找通信串口信息操作与系统读取更新标记
         /// <summary>
         /// Shared by every form instance because it is static; the layout CheckReceive expects is a
         /// length word in bytes 3-4 and a checksum byte right after the frame.

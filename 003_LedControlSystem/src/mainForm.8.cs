@@ -9,7 +9,6 @@ using System.Resources;
 
 using LedPublic;
 using LedGraphics;
-using LedDisplayDocument;
 using LedCommunicationService;
 using Microsoft.Office.Interop.Word;
 

@@ -727,7 +727,7 @@ namespace LedControlSystem
 
                 ledsys.Panel.Item = ledsys.Panel.ItemList[0];
 
-                using (System.IO.FileStream ifs = new FileStream(fname+"\\" + inputstr + "ledprj", FileMode.Create))
+                using (System.IO.FileStream ifs = new FileStream(fname+"\\" + inputstr + ".ledprj", FileMode.Create))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binFormat = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     binFormat.Serialize(ifs, ledsys);

@@ -41,7 +41,6 @@ namespace LedControlSystem
         }
         #endregion
         #region 公共变量
-        public LedSystemProject ledsys;//隶属于根节点
         public LedEdgesList EdgesList;//隶属于根节点
         public string TempDir;//临时文件夹
         public bool onlyVer = false;//是否是简化版假”
@@ -72,12 +71,10 @@ namespace LedControlSystem
         public DateTime ScreenFormClosingTIme;
         public Rectangle MaxAreaRectangleLeftRight;
         public Rectangle MaxAreaRectangleTopBottom;
-        public LedSysSubDisplay LedSysSubDis;//子区域的一个处理类
         public LedSysSubDisplayList LedSysSubDisList = new LedSysSubDisplayList();//多个子区域处理类的集合类
         public LedControlOptionConfigur Configur;//配置文件
         #endregion
         Color[] LedColorList = {Color.Red,Color.Green,Color.Yellow}; 
-        public System.Resources.ResourceManager LedResM;//资源管理器，存储语言包
         #region 私有变量
         Point mousePoint = new Point(0, 0);//用来记录鼠标在编辑器的坐标，绘制鼠标贴图用
         Point downMainPoint;//记录鼠标按下的初始位置们的坐标，用于计算滚动面板向左右滚动量
@@ -119,10 +116,7 @@ namespace LedControlSystem
 
         public bool FindUpdataFlag = false;
         //串口发送和接收信息的缓冲区定义；
-        public static byte[] ethrx = null;
         public static bool RecFlag = false;//接收完成标志;
-        public LedControlDisplay.Process MyProcess;//防止重叠程序框图
-        public LedGenerateState MyGenerateState;//生成进度条数据struct
         public LedGenerateState MyGenerateStateBuf;//生成进度条数据struct
         #endregion
 
@@ -325,17 +319,14 @@ namespace LedControlSystem
         private System.Windows.Forms.Label label33;
         private System.Windows.Forms.TextBox DialTextBox;
         private System.Windows.Forms.Timer ClockTimer;
-        private System.Windows.Forms.TextBox ClockStringTextBox;
         private System.Windows.Forms.CheckBox ClockStringCheck;
         private System.Windows.Forms.ComboBox ClockTimeColorBox;
         private System.Windows.Forms.ComboBox ClockWeekColorBox;
         private System.Windows.Forms.ComboBox ClockDateColorBox;
         private System.Windows.Forms.ComboBox ClockTextColorBox;
         private System.Windows.Forms.GroupBox CountDownAttributePanel;
-        private System.Windows.Forms.TextBox CountDownTextBox;
         private System.Windows.Forms.RadioButton CountDownMultiButton;
         private System.Windows.Forms.RadioButton CountDownSingleButton;
-        private System.Windows.Forms.CheckBox CountDownDayENCheck;
         private System.Windows.Forms.CheckBox CountDownTextENCheck;
         private System.Windows.Forms.Button CountDownTextUnderlineButton;
         private System.Windows.Forms.Button CountDownTextItalicButton;
@@ -348,14 +339,9 @@ namespace LedControlSystem
         private System.Windows.Forms.ComboBox CountDownColorBox;
         private System.Windows.Forms.Label label42;
         private System.Windows.Forms.GroupBox CountDownDisGroupBox;
-        private System.Windows.Forms.CheckBox CountDownSecondENCheck;
-        private System.Windows.Forms.CheckBox CountDownMinuteENCheck;
-        private System.Windows.Forms.CheckBox CountDownHourENCheck;
         private System.Windows.Forms.DateTimePicker CountDownDestinationDateTimePicker;
         private System.Windows.Forms.DateTimePicker CountDownDestinationTimePicker;
         private System.Windows.Forms.GroupBox TempAttributePanel;
-        private System.Windows.Forms.TextBox TempTextBox;
-        private System.Windows.Forms.CheckBox TempTextENCheck;
         private System.Windows.Forms.Button TempTextUnderlineButton;
         private System.Windows.Forms.Button TempTextItalicButton;
         private System.Windows.Forms.Label label45;
@@ -402,20 +388,16 @@ namespace LedControlSystem
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel3;
-        public System.Windows.Forms.ToolStripStatusLabel LinkBautRate;
-        public System.Windows.Forms.ToolStripStatusLabel LinkModel;
         private System.Windows.Forms.ComboBox DialColorBox;
         private System.Windows.Forms.ComboBox DialHourColorBox;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
         private System.Windows.Forms.ToolStripMenuItem OffPowerCodeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem OptionToolStripMenuItem;
-        private System.Windows.Forms.ToolTip ShareToolTip;
         private System.Windows.Forms.NumericUpDown SubareaYTextBox;
         private System.Windows.Forms.NumericUpDown SubareaHTextBox;
         private System.Windows.Forms.NumericUpDown SubareaXTextBox;
         private System.Windows.Forms.NumericUpDown SubareaWTextBox;
-        public System.Windows.Forms.ToolStripStatusLabel LinkPort;
         private System.Windows.Forms.ToolStripMenuItem LanguageToolStripMenuItem;
         private System.Windows.Forms.Label testLabel;
         private System.Windows.Forms.ToolStripMenuItem SimplifiedChineseToolStripMenuItem;
@@ -475,11 +457,7 @@ namespace LedControlSystem
         private System.Windows.Forms.ToolStripLabel SendAllToolStripButton;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.NumericUpDown DialHourScalDiameter;
-        private System.Windows.Forms.NumericUpDown DialSecondScalDiameter;
         private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.NumericUpDown DialScaleReinforce;
-        private System.Windows.Forms.NumericUpDown DialScale0369Reinforce;
         private System.Windows.Forms.Label label32;
         private System.Windows.Forms.ToolStripButton LessentoOriginalButton;
         private System.Windows.Forms.ToolStripMenuItem HebrewToolStripMenuItem;
@@ -505,7 +483,7 @@ namespace LedControlSystem
                 {
                     Configur = new LedControlOptionConfigur();
                     System.Text.StringBuilder path = new System.Text.StringBuilder(260);
-                    SHGetFolderPath(IntPtr.Zero, 23, IntPtr.Zero, 0, path);
+                    path.Append(Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms));
                     String dir = path.ToString() + "\\LED Control System";
                     if (System.IO.Directory.Exists(dir))
                     {

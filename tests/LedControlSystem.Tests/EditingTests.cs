@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LedControl;
+using LedControlDisplay;
+using LedPublic;
+using Xunit;
+
+namespace LedControlSystem.Tests
+{
+    // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
+    public class EditingTests
+    {
+        private static void Run(Action<mainForm> body)
+        {
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                mainForm f = null;
+                try
+                {
+                    f = new mainForm();
+                    f.Show();//Load 载入工程, 开始窗口自己关闭
+                    body(f);
+                }
+                catch (Exception ex) { err = ex; }
+                finally { if (f != null) f.Dispose(); }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(120000), "timeout");
+            if (err != null) throw new Exception(err.ToString());
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        private static void Click(mainForm f, string item)
+        {
+            Get<ToolStripItem>(f, item).PerformClick();
+        }
+
+        // 下一个弹出的模式窗口交给 answer
+        private static void Answer(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form w in Application.OpenForms)
+                {
+                    if (w.Modal && w.Visible && !(w is startForm))
+                    {
+                        timer.Stop();
+                        answer(w);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        // 文件框填入 path 后确定, 接着的模式窗口交给 next
+        private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
+        {
+            Answer(w =>
+            {
+                Get<ComboBox>(d, "fileNameComboBox").Text = path;
+                if (next != null) Answer(next);
+                Get<Button>(d, "openSaveButton").PerformClick();
+            });
+        }
+
+        private static MouseEventArgs Mouse(MouseButtons b, int x, int y)
+        {
+            return new MouseEventArgs(b, 1, x, y, 0);
+        }
+
+        // 新建一个空节目再加一个分区, 返回新分区
+        private static LedSubarea NewItemWithSubarea(mainForm f, string addItem)
+        {
+            Click(f, "添加节目ToolStripMenuItem");
+            Click(f, addItem);
+            return f.ledsys.Panel.Item.Subarea;
+        }
+
+        [Fact]
+        public void NewProjectAsksNameAndWritesProjectFile()
+        {
+            string name = "Prj" + DateTime.Now.Ticks % 100000;
+            Run(f =>
+            {
+                Answer(w =>
+                {
+                    w.DialogResult = DialogResult.Yes;
+                    Answer(n =>
+                    {
+                        n.Controls.Find("NameTextBox", true)[0].Text = name;
+                        ((Button)n.AcceptButton).PerformClick();
+                    });
+                });
+                Click(f, "NewToolStripMenuItem");
+                Assert.Equal(name, f.ledsys.Name);
+                Assert.Equal(1, f.ledsys.Panel.ItemList.Count);
+                Assert.True(File.Exists(LedInformation.LedDataFolder + "\\" + name + ".ledprj"));
+            });
+        }
+
+        [Fact]
+        public void AddCloneAndDeleteProgramme()
+        {
+            Run(f =>
+            {
+                LedItemList items = f.ledsys.Panel.ItemList;
+                int n = items.Count;
+                NewItemWithSubarea(f, "AddClockToolStripMenuItem");
+                Assert.Equal(n + 1, items.Count);
+                Click(f, "cloneToolStripMenuItem");
+                Assert.Equal(n + 2, items.Count);
+                Assert.Equal(1, items[n + 1].SubareaList.Count);
+                Assert.NotSame(items[n].SubareaList[0], items[n + 1].SubareaList[0]);
+                TreeView tree = Get<TreeView>(f, "treeView1");
+                tree.SelectedNode = tree.Nodes[f.ledsys.Panel.Index].Nodes[n + 1];
+                Answer(w => w.DialogResult = DialogResult.Yes);
+                Click(f, "删除ToolStripMenuItem");
+                Assert.Equal(n + 1, items.Count);
+            });
+        }
+
+        [Fact]
+        public void AddEachSubareaKindIsSavedWithItsContent()
+        {
+            Run(f =>
+            {
+                Click(f, "添加节目ToolStripMenuItem");
+                LedItem item = f.ledsys.Panel.Item;
+                string[] menus = { "AddMarqueeToolStripMenuItem", "AddPicOrTxtToolStripMenuItem", "AddDialToolStripMenuItem",
+                                   "AddClockToolStripMenuItem", "AddCountDowmToolStripMenuItem", "AddTempToolStripMenuItem", "添加动画ToolStripMenuItem" };
+                LedContentType[] kinds = { LedContentType.Marquee, LedContentType.PicOrTxt, LedContentType.Dial,
+                                           LedContentType.Clock, LedContentType.CountDown, LedContentType.Temp };
+                foreach (string m in menus) Click(f, m);
+                Assert.Equal(kinds.Length, item.SubareaList.Count);
+                for (int i = 0; i < kinds.Length; i++)
+                {
+                    Assert.Equal(kinds[i], item.SubareaList[i].SubType);
+                    Assert.Equal(kinds[i] == LedContentType.PicOrTxt ? 0 : 1, item.SubareaList[i].ContentList.Count);
+                }
+                Assert.True(File.Exists(item.SubareaList[0].Dir + "\\" + item.SubareaList[0].Content.FileName));
+                LedPanel saved = (LedPanel)LP.FileToObject(LedInformation.LedDataFolder + "\\" + f.ledsys.Panel.Name + "\\" + f.ledsys.Panel.Name + ".ledscr");
+                Assert.Equal(kinds.Length, saved.ItemList[item.Index].SubareaList.Count);
+            });
+        }
+
+        [Fact]
+        public void PicturesAddedMovedDownAndDeleted()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pics" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            new Bitmap(8, 8).Save(dir + "/a.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            new Bitmap(8, 8).Save(dir + "/b.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddPicOrTxtToolStripMenuItem");
+                FileDialog d = Get<FileDialog>(f, "PicOrTxtOpenFileDialog");
+                foreach (string p in new string[] { "a", "b" })
+                {
+                    AnswerFile(d, dir + "/" + p + ".bmp");
+                    Get<Button>(f, "ImagePicOrTxtButton").PerformClick();
+                }
+                Assert.Equal(2, sub.ContentList.Count);
+                string first = sub.ContentList[0].FileName;
+                Assert.True(File.Exists(sub.Dir + "\\" + first));
+                ListBox list = Get<ListBox>(f, "PicOrTxtListBox");
+                list.SelectedIndex = 0;
+                Call(f, "PicOrTxtListBox_Click", list, EventArgs.Empty);
+                Get<Button>(f, "PicOrTxtDownButton").PerformClick();
+                Assert.Equal(first, sub.ContentList[1].FileName);
+                Assert.Equal(1, list.SelectedIndex);
+                Answer(w => w.DialogResult = DialogResult.Yes);
+                Get<Button>(f, "DelPicOrTxtButton").PerformClick();
+                Assert.Equal(1, sub.ContentList.Count);
+                Assert.Same(sub.ContentList[0], sub.Content);
+            });
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void DraggedSubareaStopsAtProgrammeAreaAndResizesByItsFrame()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                sub.Width = 16;
+                sub.Height = 8;
+                f.DisplayLedSubarea(sub, null, LedDisplayType.Screen);
+                LedSysSubDisplay dis = f.LedSysSubDisList[sub.Index];
+                Rectangle area = f.ledsys.Panel.Item.ItemArea;
+                Call(f, "Subarea_MouseDown", dis.DisPanel, Mouse(MouseButtons.Left, 2, 2));
+                Call(f, "Subarea_MouseMove", dis.DisPanel, Mouse(MouseButtons.Left, 5000, 5000));
+                Call(f, "Subarea_MouseUp", dis.DisPanel, Mouse(MouseButtons.Left, 5000, 5000));
+                Assert.Equal(area.Right, sub.X + sub.Width);
+                Assert.Equal(area.Bottom, sub.Y + sub.Height);
+
+                int z = f.ledsys.Panel.Zoon;
+                Panel act = dis.ActPanel;
+                Point edge = new Point(act.Width - 1, act.Height / 2);
+                Call(f, "SubareaHolder_MouseMove", act, Mouse(MouseButtons.None, edge.X, edge.Y));
+                Call(f, "SubareaHolder_MouseDown", act, Mouse(MouseButtons.Left, edge.X, edge.Y));
+                Call(f, "SubareaHolder_MouseMove", act, Mouse(MouseButtons.Left, edge.X - 4 * z, edge.Y));
+                Call(f, "SubareaHolder_MouseUp", act, Mouse(MouseButtons.Left, edge.X - 4 * z, edge.Y));
+                Assert.Equal(12, sub.Width);
+                Assert.Equal(area.Right - 16, sub.X);
+            });
+        }
+
+        [Fact]
+        public void DeleteSubareaChosenOnThePreview()
+        {
+            Run(f =>
+            {
+                NewItemWithSubarea(f, "AddTempToolStripMenuItem");
+                Click(f, "AddClockToolStripMenuItem");
+                LedItem item = f.ledsys.Panel.Item;
+                Call(f, "Subarea_MouseDown", f.LedSysSubDisList[0].DisPanel, Mouse(MouseButtons.Right, 1, 1));
+                Answer(w => w.DialogResult = DialogResult.Yes);
+                Click(f, "删除ToolStripMenuItem");
+                Assert.Equal(1, item.SubareaList.Count);
+                Assert.Equal(LedContentType.Clock, item.SubareaList[0].SubType);
+            });
+        }
+
+        [Fact]
+        public void EntryAndExitSpeedAreKeptApart()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                f.Activate();
+                ComboBox entry = Get<ComboBox>(f, "ContentEntrySpeedBox"), exit = Get<ComboBox>(f, "ContentExitSpeedBox");
+                entry.Enabled = exit.Enabled = true;
+                entry.Focus();
+                entry.SelectedIndex = 3;
+                exit.Focus();
+                exit.SelectedIndex = 5;
+                Assert.Equal(3, sub.Content.EntrySpeed);
+                Assert.Equal(5, sub.Content.ExitSpeed);
+            });
+        }
+
+        [Fact]
+        public void ExportAndImportBorderLibrary()
+        {
+            string custom = LedInformation.LedCustomEdgesFile;
+            byte[] old = File.Exists(custom) ? File.ReadAllBytes(custom) : null;
+            string dir = Path.Combine(Path.GetTempPath(), "edges" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                LedEdgesList mine = new LedEdgesList();
+                mine.Add(new Bitmap(32, 2));
+                mine.Add(new Bitmap(32, 3));
+                LP.SaveObject(mine, dir + "/in.eds");
+                Run(f =>
+                {
+                    int n = f.EdgesList.Count - (old == null ? 0 : ((LedEdgesList)LP.FileToObject(custom)).Count);
+                    AnswerFile(Get<FileDialog>(f, "openFileDialog1"), dir + "/in.eds", w => w.DialogResult = DialogResult.OK);
+                    Click(f, "ImportEdgesToolStripMenuItem");
+                    Assert.Equal(n + 2, f.EdgesList.Count);
+                    Assert.Equal(3, f.EdgesList[n + 1].Height);
+                    AnswerFile(Get<FileDialog>(f, "saveFileDialog1"), dir + "/out.eds");
+                    Click(f, "ExportEdgesToolStripMenuItem");
+                    Assert.Equal(2, ((LedEdgesList)LP.FileToObject(dir + "/out.eds")).Count);
+                });
+            }
+            finally
+            {
+                if (old == null) File.Delete(custom); else File.WriteAllBytes(custom, old);
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
