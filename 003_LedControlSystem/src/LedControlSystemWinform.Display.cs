@@ -429,7 +429,7 @@ namespace LedControlSystem
 					var tBmp = new Bitmap(subarea.DisArea.Size.Width,subarea.DisArea.Size.Height);
 					if (ext == ".bmp")
 					{
-						var tBmp1 =  new Bitmap(picName);
+						var tBmp1 = new Bitmap(new MemoryStream(File.ReadAllBytes(picName)));
 						var newGr = Graphics.FromImage(tBmp);
 
 						// Nearest-neighbour scaling keeps single pixels sharp when a picture is
@@ -446,7 +446,7 @@ namespace LedControlSystem
 					}
 					else if (ext == ".gif")
 					{
-						var img = Image.FromFile(picName);
+						var img = Image.FromStream(new MemoryStream(File.ReadAllBytes(picName)));
 						var dimension = new FrameDimension(img.FrameDimensionsList[0]);
 
 						var gifPage = img.GetFrameCount(dimension);

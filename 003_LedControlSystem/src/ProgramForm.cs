@@ -23,6 +23,8 @@ namespace LedControlSystem
             mf = m;
             InitializeComponent();
             AddrUpDown.Value = Math.Min(Math.Max((int)mf.ledsys.Panel.UserAddr, 0), 255);
+            // 网络方式的设地址要先读版本(Ver, SetAddr, ...)，由主窗体的网络流程完成，这里只用于串口
+            AddrButton.Enabled = mf.ledsys.Panel.PortType != LedControl.LedPortType.Ethernet;
         }
 
         private void InitializeComponent()

@@ -46,7 +46,7 @@ namespace LedControlSystem
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            if (CodeTextBox.Text != "")
+            if (CodeTextBox.Text == code)
             {
                 DialogResult = DialogResult.OK;
                 return;

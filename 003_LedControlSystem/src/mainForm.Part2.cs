@@ -182,7 +182,9 @@ namespace LedControlSystem
             this.ShareToolTip.SetToolTip(this.AnimationButton, resources.GetString("AnimationButton.ToolTip"));
             this.AnimationButton.Click += new System.EventHandler(this.AnimationButton_Click);
             resources.ApplyResources(this.MainToolStrip, "MainToolStrip");
+            this.MainToolStrip.BackColor = System.Drawing.Color.Transparent;
             this.MainToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.MainToolStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.MainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.OpenToolStripButton,
             this.SaveToolStripButton,
@@ -378,7 +380,6 @@ namespace LedControlSystem
             this.toolStripLabel3.Name = "toolStripLabel3";
             resources.ApplyResources(this.MarqueeFontComboBox, "MarqueeFontComboBox");
             this.MarqueeFontComboBox.DropDownHeight = 300;
-            this.MarqueeFontComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.MarqueeFontComboBox.Name = "MarqueeFontComboBox";
             this.MarqueeFontComboBox.SelectedIndexChanged += new System.EventHandler(this.MarqueeFontComboBox_SelectedIndexChanged);
             this.MarqueeFontComboBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Disable_KeyPress);

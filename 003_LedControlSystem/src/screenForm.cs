@@ -31,6 +31,7 @@ namespace LedControlSystem
         private NumericUpDown AddrUpDown;
         private Button OkButton;
         private Button CancelBtn;
+        private int portTypeIndex;
 
         public screenForm(mainForm m)
         {
@@ -101,7 +102,8 @@ namespace LedControlSystem
         {
             panel = p;
             NameTextBox.Text = panel.Name;
-            ModelBox.SelectedIndex = (int)panel.Model < ModelBox.Items.Count ? (int)panel.Model : 0;
+            // 列表外的机型不显示在框中，不改动就保持原机型
+            ModelBox.SelectedIndex = (int)panel.Model < ModelBox.Items.Count ? (int)panel.Model : -1;
             ColorBox.SelectedIndex = Math.Min(Math.Max((int)panel.BaseColor.Count, 1), 3) - 1;
             WidthUpDown.Value = Math.Min(Math.Max((int)panel.Width, 8), WidthUpDown.Maximum);
             HeightUpDown.Value = Math.Min(Math.Max((int)panel.Height, 8), HeightUpDown.Maximum);
@@ -109,7 +111,8 @@ namespace LedControlSystem
             ScanNumUpDown.Value = Math.Min(Math.Max(panel.LineScanNum, 0), 255);
             OECheckBox.Checked = panel.OE;
             PolarityCheckBox.Checked = panel.DataPolarity;
-            PortTypeBox.SelectedIndex = panel.PortType == LedPortType.Ethernet ? 1 : 0;
+            portTypeIndex = panel.PortType == LedPortType.Ethernet ? 1 : 0;
+            PortTypeBox.SelectedIndex = portTypeIndex;
             PortNameBox.Text = panel.PortName;
             BaudRateBox.SelectedIndex = Math.Max(Array.IndexOf(LedPanel.BaudRateList, panel.UserBaudrate), 0);
             IPTextBox.Text = panel.UserIP.ToString();
@@ -146,7 +149,7 @@ namespace LedControlSystem
                 return;
             }
             panel.Name = NameTextBox.Text;
-            panel.Model = (LedModel)ModelBox.SelectedIndex;
+            if (ModelBox.SelectedIndex >= 0) panel.Model = (LedModel)ModelBox.SelectedIndex;
             if (panel.BaseColor.Count != ColorBox.SelectedIndex + 1)
                 panel.BaseColor = new LedBaseColorFrame(ColorBox.SelectedIndex + 1);
             panel.Size = new Size((int)WidthUpDown.Value, (int)HeightUpDown.Value);
@@ -154,7 +157,8 @@ namespace LedControlSystem
             panel.LineScanNum = (int)ScanNumUpDown.Value;
             panel.OE = OECheckBox.Checked;
             panel.DataPolarity = PolarityCheckBox.Checked;
-            panel.PortType = PortTypeBox.SelectedIndex == 1 ? LedPortType.Ethernet : LedPortType.SerialPort;
+            // 其它通讯方式(如无线)不在框中，未改动时保持
+            if (PortTypeBox.SelectedIndex != portTypeIndex) panel.PortType = PortTypeBox.SelectedIndex == 1 ? LedPortType.Ethernet : LedPortType.SerialPort;
             panel.PortName = PortNameBox.Text.Trim();
             panel.PortBaudRate = LedPanel.BaudRateList[BaudRateBox.SelectedIndex];
             panel.UserBaudrate = panel.PortBaudRate;

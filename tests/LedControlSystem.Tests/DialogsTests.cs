@@ -60,6 +60,9 @@ namespace LedControlSystem.Tests
         {
             Run(f =>
             {
+                LedPanel p = f.ledsys.Panel;
+                IPAddress ip = p.IP, userIP = p.UserIP;
+                short addr = p.Addr, userAddr = p.UserAddr;
                 bool refused = false;
                 Answer<codeForm>(c =>
                 {
@@ -76,10 +79,17 @@ namespace LedControlSystem.Tests
                     ((Button)c.AcceptButton).PerformClick();
                 });
                 Click(f, "设置屏幕参数ToolStripMenuItem");
-                Assert.True(refused);
-                Assert.Equal(IPAddress.Loopback, f.ledsys.Panel.UserIP);
-                Assert.Equal(7, f.ledsys.Panel.Addr);
-                Assert.Equal(7, f.ledsys.Panel.UserAddr);
+                try
+                {
+                    Assert.True(refused);
+                    Assert.Equal(IPAddress.Loopback, p.UserIP);
+                    Assert.Equal(7, p.Addr);
+                    Assert.Equal(7, p.UserAddr);
+                }
+                finally
+                {
+                    p.IP = ip; p.UserIP = userIP; p.Addr = addr; p.UserAddr = userAddr;
+                }
             });
         }
 

@@ -12,13 +12,18 @@ using Xunit;
 
 namespace LedControlSystem.Tests
 {
-    public class DisplayTests
+    public class DisplayTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "disp" + Guid.NewGuid().ToString("N"));
 
         public DisplayTests()
         {
             Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
         }
 
         // 一个分区一个内容, 页图按 Display 的做法存为 dir\<FileName>.lt

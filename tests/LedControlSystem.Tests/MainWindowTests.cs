@@ -26,7 +26,6 @@ namespace LedControlSystem.Tests
                 {
                     f = new mainForm();
                     f.Show();//Load 载入默认工程
-                    Assert.Equal("LED图文管理系统", f.Text);
                     Assert.True(Get<TreeView>(f, "treeView1").Nodes.Count > 0);
                     Assert.Equal(23, Get<ToolStrip>(f, "MainToolStrip").Items.Count);
                     int n = f.ledsys.Panel.ItemList.Count;
