@@ -941,7 +941,7 @@ namespace LedControlSystem
 		}
 
 		private void button2_Click(object sender, System.EventArgs e) {
-			SelectedIndex = 0;
+			SelectedIndex = -1;
 			Close();
 		}
 

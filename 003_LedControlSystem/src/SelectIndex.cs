@@ -23,7 +23,7 @@ namespace LedControlSystem
 		public int GetIndex()
 		{
 			this.ShowDialog();
-			// Cancel resets this to 0.
+			// Cancel sets this to -1.
 			return SelectedIndex;
 		}
 	}

@@ -42,7 +42,7 @@ namespace LedControlSystem
                         // A SetAddr frame that gets no reply is still taken as applied. The
                         // panel's new IP and address become the user values, and the exchange
                         // moves on rather than timing out.
-                        if (enet.SendList[i][1] == (byte)LedCmdType.SetAddr)
+                        if (enet.SendList[i][2] == (byte)LedCmdType.SetAddr)
                         {
                             ledsys.Panel.UserIP = ledsys.Panel.IP;
                             ledsys.Panel.UserAddr = ledsys.Panel.Addr;

@@ -345,7 +345,7 @@ namespace LedControlSystem
                 try
                 {
                     // This command list is sent in order, and isUDiskUpdate appears twice.
-                    this.enet.cmdlist = new LedCmdType[4] { LedCmdType.isUDiskUpdate, LedCmdType.isUDiskUpdate, LedCmdType.setAcceptCom, LedCmdType.Clear};
+                    this.enet.cmdlist = new LedCmdType[5] { LedCmdType.isUDiskUpdate, LedCmdType.isUDiskUpdate, LedCmdType.setAcceptCom, LedCmdType.Clear, LedCmdType.DataTest};
                     MyGenerateState = new LedGenerateState();
                     if (ledsys.Panel.PortType != LedPortType.Ethernet) ledsys.Panel.PortType = LedPortType.Serial;
                     LedProtocol protocol = new LedProtocol(ledsys.Panel, enet.cmdlist, this.EdgesList, MyGenerateState);

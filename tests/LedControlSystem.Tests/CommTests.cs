@@ -23,13 +23,14 @@ namespace LedControlSystem.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "comm" + Guid.NewGuid().ToString("N"));
         private readonly string tty;
+        private readonly List<string> lt = new List<string>();
         private Process dev;
 
         public CommTests()
         {
             Directory.CreateDirectory(dir);
             tty = Path.Combine(dir, "ttyUSB0");
-            LedInformation.LedTempFolder = dir;
+            Directory.CreateDirectory(LedInformation.LedTempFolder);
         }
 
         public void Dispose()
@@ -39,6 +40,7 @@ namespace LedControlSystem.Tests
                 dev.Kill();
                 dev.WaitForExit();
             }
+            foreach (string f in lt) File.Delete(f);
             Directory.Delete(dir, true);
         }
 
@@ -69,7 +71,7 @@ namespace LedControlSystem.Tests
             return File.ReadAllLines(Path.Combine(DevDir, "frames.log"));
         }
 
-        // 两个节目各一个分区一个内容, 页图按预览的做法存为 TempDir\<FileName>.lt
+        // 两个节目各一个分区一个内容, 页图按预览的做法存为 LedTempFolder\<FileName>.lt
         private LedPanel ContentPanel()
         {
             LedPanel p = new LedPanel(128, 64);
@@ -80,7 +82,7 @@ namespace LedControlSystem.Tests
                 p.ItemList.Add(item);
                 LedSubarea sub = new LedSubarea("s" + i, LedContentType.PicOrTxt, new Rectangle(0, 0, 128, 64));
                 item.SubareaList.Add(sub);
-                LedContent con = new LedContent(LedContentType.GifOrBmp, dir + "\\p" + i + ".bmp");
+                LedContent con = new LedContent(LedContentType.GifOrBmp, dir + "\\" + Path.GetFileName(dir) + i + ".bmp");
                 sub.ContentList.Add(con);
                 List<Bitmap> pages = new List<Bitmap>();
                 foreach (Color c in new[] { Color.Red, Color.Yellow })
@@ -89,7 +91,8 @@ namespace LedControlSystem.Tests
                     using (Graphics g = Graphics.FromImage(b)) g.Clear(c);
                     pages.Add(b);
                 }
-                LP.SaveObject(pages, LedInformation.LedTempFolder + "\\" + con.FileName + ".lt");
+                lt.Add(LedInformation.LedTempFolder + "\\" + con.FileName + ".lt");
+                LP.SaveObject(pages, lt[i]);
             }
             return p;
         }

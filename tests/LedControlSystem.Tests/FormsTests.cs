@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using Stopwatch = System.Diagnostics.Stopwatch;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LedControl;
+using LedControlDisplay;
+using LedPublic;
+using Xunit;
+
+namespace LedControlSystem.Tests
+{
+    // 主窗口打开的次级窗体: 按程序的做法从按钮打开, 在模态窗体里操作后关闭
+    public class FormsTests
+    {
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void RunSta(Action a)
+        {
+            Exception err = null;
+            Thread t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(120000), "timeout");
+            if (err != null) throw new Exception(err.ToString());
+        }
+
+        // 模态窗体打开后, 每 300 ms 对它做一步, 做完最后一步关闭它
+        private static void WhenShown<F>(params Action<F>[] steps) where F : Form
+        {
+            int i = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                F f = Application.OpenForms.OfType<F>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                if (i < steps.Length) steps[i++](f);
+                else { t.Stop(); f.Close(); }
+            };
+            t.Start();
+        }
+
+        private static bool HasColor(IList<Bitmap> pages)
+        {
+            foreach (Bitmap b in pages)
+                for (int x = 0; x < b.Width; x++)
+                    for (int y = 0; y < b.Height; y++)
+                        if (b.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) return true;
+            return false;
+        }
+
+        [Fact]
+        public void AddTextWritesRtfContentWhosePagesRender()
+        {
+            RunSta(() =>
+            {
+                mainForm f = new mainForm();
+                try
+                {
+                    f.Show();
+                    Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
+                    LedSubarea sub = f.ledsys.Panel.Item.Subarea;
+                    int n = sub.ContentList.Count;
+                    WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC");
+                    Get<Button>(f, "AddPicOrTxtButton").PerformClick();
+
+                    Assert.Equal(n + 1, sub.ContentList.Count);
+                    Assert.Equal(LedContentType.Rtf, sub.Content.ContentType);
+                    // 汉字以 RTF 的 \uN? 存下, 读回来仍是原文
+                    string file = sub.Dir + "\\" + sub.Content.FileName;
+                    Assert.Contains("\\u27979?", File.ReadAllText(file));
+                    RichTextBox r = new RichTextBox();
+                    r.LoadFile(file);
+                    Assert.StartsWith("测试ABC", r.Text);
+                    IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.FileName + ".lt");
+                    Assert.Equal(pages.Count, sub.Content.PageCount);
+                    Assert.Equal(sub.DisArea.Size, pages[0].Size);
+                    Assert.True(HasColor(pages));
+                }
+                finally { f.Dispose(); }
+            });
+        }
+
+        [Fact]
+        public void AddTableWritesZhlThatGetBmpListCutsIntoPages()
+        {
+            RunSta(() =>
+            {
+                mainForm f = new mainForm();
+                try
+                {
+                    f.Show();
+                    Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
+                    LedSubarea sub = f.ledsys.Panel.Item.Subarea;
+                    WhenShown<GridForm>(gf => Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1");
+                    Get<Button>(f, "button2").PerformClick();
+
+                    Assert.Equal(LedContentType.Table, sub.Content.ContentType);
+                    Assert.EndsWith(".zhl", sub.Content.FileName);
+                    FlexCell.Grid g = new FlexCell.Grid();
+                    g.OpenFile(sub.Dir + "\\" + sub.Content.FileName);
+                    Assert.Equal("A1", g.Cell(1, 1).Text);
+                    // 表头以下的高度(含 1~2 像素框线)按分区高度切页
+                    int h = 0, H = sub.DisArea.Height;
+                    for (int i = 1; i < g.Rows; i++) h += g.Row(i).Height;
+                    IList<Bitmap> pages = sub.Content.Table.GetBmpList();
+                    Assert.InRange(pages.Count, (h + H - 1) / H, (h + 2 + H - 1) / H);
+                    Assert.True(pages.Count > 1);
+                    Assert.Equal(sub.DisArea.Size, pages[0].Size);
+                    Assert.True(HasColor(pages));
+                    Assert.Equal(pages.Count, sub.Content.PageCount);
+                }
+                finally { f.Dispose(); }
+            });
+        }
+
+        // 工作线程像 SendDataStart 那样结束: 先置 State 再写 Message, 或只置 MaxValue (ChackPanelData)
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ProcessBarClosesWhenItsProcessEnds(bool byState)
+        {
+            RunSta(() =>
+            {
+                Form owner = new Form();
+                Process p = new Process();
+                p.Name = p.Text = "Verify";
+                new Thread(() =>
+                {
+                    Thread.Sleep(500);
+                    if (byState)
+                    {
+                        p.State = ProcessState.Error;
+                        p.MaxValue = 1;
+                        p.Message = "Communicationfailure";
+                    }
+                    else
+                        p.MaxValue = 1;
+                }).Start();
+                Stopwatch sw = Stopwatch.StartNew();
+                ProcessBarForm pb = new ProcessBarForm(owner, p);
+                pb.Display();
+                Assert.InRange(sw.ElapsedMilliseconds, 500, 10000);
+                Assert.False(pb.Visible);
+                Assert.Equal(byState ? ProcessState.Error : ProcessState.None, p.State);
+                owner.Dispose();
+            });
+        }
+    }
+}
