@@ -431,6 +431,7 @@ namespace LedControlDisplay
         public Graphics BmpG;
         public int Entry;
         public int Exit;
+        public int Second = -1;//时钟区上次画的秒
         public LedSubareaPlay(LedSubarea sub, string Dir)
         {
             Page = 0;

@@ -63,7 +63,7 @@ namespace LedControlDisplay
             PlayTimer = new Timer();
             // All speed, delay and border counters below count ticks, not milliseconds.
             PlayTimer.Interval = 10;
-            PlayTimer.Tick += new EventHandler(PlayTimer_Tick);
+            // 节拍由 PlayStart 的循环调用; 不挂 Tick: Mono 会在界面线程上再触发它, 与播放线程同时改写画面
 
             EdgesList = new LedEdgesList();
             PlayType = LedPlayType.Item;
@@ -113,7 +113,8 @@ namespace LedControlDisplay
             while (PlayTimer.Enabled)
             {
                 System.Threading.Thread.Sleep(6);
-                PlayTimer_Tick(PlayTimer, new EventArgs());
+                // PlayEnd 与画面读取方持同一把锁, 绘图对象不会在一帧当中被释放
+                lock (this) if (PlayTimer.Enabled) PlayTimer_Tick(PlayTimer, new EventArgs());
             }
         }
 
@@ -126,6 +127,7 @@ namespace LedControlDisplay
         /// Releases the timer, the canvas and each subarea bitmap, so this instance cannot play
         /// again. A failure on one subarea bitmap is ignored so the rest are still disposed.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void PlayEnd()
         {
             PlayTimer.Enabled = false;
@@ -178,6 +180,19 @@ namespace LedControlDisplay
                     //取出子区域对象
                     LedSubarea sub = item.SubareaList[j];
                     LedContent con = sub.ContentList[SubList[j].Content];//取出子区域节目集合对应位置对象
+
+                    // 时钟类子区域没有页文件: 秒数一变就画出此刻的一页, 立即显示
+                    if (SubList[j].State != LedPageState.Exit && SubList[j].Second != DateTime.Now.Second)
+                    {
+                        Bitmap live = LivePage(sub, con);
+                        if (live != null)
+                        {
+                            SubList[j].Second = DateTime.Now.Second;
+                            SubList[j].BmpList = new System.Collections.Generic.List<Bitmap> { live };
+                            LedEntry.Entry(sub, SubList[j]);
+                            redraw = true;
+                        }
+                    }
 
                     #region 节目动作
 
@@ -510,6 +525,25 @@ namespace LedControlDisplay
         }
 
 
+        /// <summary>
+        /// 时钟、模拟钟、倒计时此刻的画面; 其他子区域返回 null
+        /// </summary>
+        private static Bitmap LivePage(LedSubarea sub, LedContent con)
+        {
+            switch (sub.SubType)
+            {
+                case LedContentType.Clock:
+                    return con.Clock.GetParam(LedContentParamType.Update).Image;
+                case LedContentType.CountDown:
+                    return con.CountDown.GetParam(LedContentParamType.ReceiveCountDown).Image;
+                case LedContentType.Dial:
+                    LedDial d = con.Dial;
+                    return DrawDial.DrawNowDial(d.Scale, d.Hand, sub.DisArea.Size, d.Col.Dial, d.Col.H, d.Col.M, d.Col.S,
+                        d.SecondScaleDiameter, d.HourScaleDiameter, d.ScaleReinforce, d.Scale369);
+            }
+            return null;
+        }
+
         #region 公共方法 AddEdges
 
         /// <summary>
@@ -523,11 +557,15 @@ namespace LedControlDisplay
             Graphics TempGr = Graphics.FromImage(TempBmp);
             Rectangle rec = new Rectangle(width, width, Bmp.Width - width * 2, Bmp.Height - width * 2);
             TempGr.DrawImage(Bmp, rec, rec, GraphicsUnit.Pixel);
+            TempGr.Dispose();
 
             LedDraw.DrawBorder(TempBmp, border, step);
 
+            // 释放绘图对象才把结果写进位图(Mono), 也免得每帧漏一个
             Graphics g = Graphics.FromImage(Bmp);
             g.DrawImage(TempBmp, 0, 0);
+            g.Dispose();
+            TempBmp.Dispose();
         }
         #endregion
 

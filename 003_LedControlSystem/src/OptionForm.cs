@@ -32,13 +32,13 @@ namespace LedControlSystem
         {
             label1 = new Label { Name = "label1", Location = new Point(12, 15), AutoSize = true };
             label2 = new Label { Name = "label2", Location = new Point(12, 45), AutoSize = true };
-            SkinBox = new ComboBox { Name = "SkinBox", Location = new Point(110, 12), Width = 150, DropDownStyle = ComboBoxStyle.DropDownList };
-            LanguageBox = new ComboBox { Name = "LanguageBox", Location = new Point(110, 42), Width = 150, DropDownStyle = ComboBoxStyle.DropDownList };
+            SkinBox = new ComboBox { Name = "SkinBox", Location = new Point(170, 12), Width = 190, DropDownStyle = ComboBoxStyle.DropDownList };
+            LanguageBox = new ComboBox { Name = "LanguageBox", Location = new Point(170, 42), Width = 190, DropDownStyle = ComboBoxStyle.DropDownList };
             LanguageBox.Items.AddRange(new object[] { "简体中文", "English", "עברית" });
             SetingReadCheckBox = new CheckBox { Name = "SetingReadCheckBox", Location = new Point(12, 74), AutoSize = true };
             OffPowerCodeButton = new Button { Name = "OffPowerCodeButton", Location = new Point(12, 104), Size = new Size(150, 25) };
             Controls.AddRange(new Control[] { label1, label2, SkinBox, LanguageBox, SetingReadCheckBox, OffPowerCodeButton });
-            DialogHelper.Setup(this, new Size(280, 175), out OkButton, out CancelBtn);
+            DialogHelper.Setup(this, new Size(380, 175), out OkButton, out CancelBtn);
             System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(OptionForm));
             for (int i = 0; i < 4; i++) SkinBox.Items.Add(res.GetString("SkinBox.Items" + i));
             OkButton.Click += new EventHandler(OkButton_Click);
@@ -54,7 +54,7 @@ namespace LedControlSystem
             languageIndex = Math.Max(Array.IndexOf(Languages, mf.Configur.Language), 0);
             LanguageBox.SelectedIndex = languageIndex;
             SetingReadCheckBox.Checked = mf.Configur.SetingRead;
-            ShowDialog();
+            ShowDialog(mf);
         }
 
         //修改关机密码仍须输入原密码

@@ -155,6 +155,8 @@ namespace LedControlSystem
             {
                 // The source frame is scaled by Zoon. NearestNeighbor with Half pixel offset keeps
                 // each LED a sharp Zoon by Zoon block.
+                // The play thread draws into ledplay.PlayBmp under the same lock.
+                lock (this.ledplay)
                 this.PlayGr.DrawImage(
                     this.ledplay.PlayBmp,
                     new Rectangle(0, 0, this.PlayBmp.Width, this.PlayBmp.Height),
@@ -177,6 +179,7 @@ namespace LedControlSystem
         /// <param name="e">Event.</param>
         private void PlayForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            this.PlayTimer.Enabled = false;
         }
 
         /// <summary>

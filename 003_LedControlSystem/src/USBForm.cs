@@ -222,6 +222,8 @@ namespace LedControlSystem
             }
       
    
+            // Mono ignores Close on a disabled form, so the form is enabled again first.
+            this.Enabled = true;
             this.Close();
 
         }

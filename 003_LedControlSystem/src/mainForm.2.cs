@@ -485,6 +485,10 @@ namespace LedControlSystem
                     break;
             }
             Controls.Clear();
+            // InitializeComponent 重新建组件并订阅窗体事件: 先释放旧组件(定时器等), 退订窗体事件, 免得每次切换后多触发一遍
+            components.Dispose();
+            Load -= mainForm_Load; MouseWheel -= mainForm_MouseWheel; FormClosed -= mainForm_FormClosed;
+            MouseDown -= mainForm_MouseDown; KeyUp -= mainForm_KeyUp; KeyDown -= mainForm_KeyDown;
             InitializeComponent();
             StartLoad();
         }
@@ -501,6 +505,9 @@ namespace LedControlSystem
                     break;
                 case LanguageType.English:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                    break;
+                case LanguageType.Hebrew:
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("he");
                     break;
             }
         }

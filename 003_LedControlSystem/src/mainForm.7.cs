@@ -40,6 +40,9 @@ namespace LedControlSystem
                 case LanguageType.英文:
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                     break;
+                case LanguageType.Hebrew:
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("he");
+                    break;
                 default:
                     break;
             }

@@ -15,8 +15,17 @@ namespace LedControlSystem.Tests
     // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
     public class EditingTests
     {
+        // 每个测试用新的程序文件夹, 启动时建新工程
         private static void Run(Action<mainForm> body)
         {
+            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            LedInformation.LedFolder = root;
+            LedInformation.LedDataFolder = root + "\\Data";
+            LedInformation.LedTempFolder = root + "\\Temp";
+            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
+            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
+            LedInformation.LedEdgesFile = root + "\\Edges.eds";
             Exception err = null;
             Thread t = new Thread(() =>
             {
@@ -34,6 +43,7 @@ namespace LedControlSystem.Tests
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             Assert.True(t.Join(120000), "timeout");
+            Directory.Delete(root, true);
             if (err != null) throw new Exception(err.ToString());
         }
 
@@ -79,6 +89,7 @@ namespace LedControlSystem.Tests
         // 文件框填入 path 后确定, 接着的模式窗口交给 next
         private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
         {
+            d.InitialDirectory = Path.GetDirectoryName(path);
             Answer(w =>
             {
                 Get<ComboBox>(d, "fileNameComboBox").Text = path;
@@ -266,33 +277,24 @@ namespace LedControlSystem.Tests
         [Fact]
         public void ExportAndImportBorderLibrary()
         {
-            string custom = LedInformation.LedCustomEdgesFile;
-            byte[] old = File.Exists(custom) ? File.ReadAllBytes(custom) : null;
             string dir = Path.Combine(Path.GetTempPath(), "edges" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            try
+            LedEdgesList mine = new LedEdgesList();
+            mine.Add(new Bitmap(32, 2));
+            mine.Add(new Bitmap(32, 3));
+            LP.SaveObject(mine, dir + "/in.eds");
+            Run(f =>
             {
-                LedEdgesList mine = new LedEdgesList();
-                mine.Add(new Bitmap(32, 2));
-                mine.Add(new Bitmap(32, 3));
-                LP.SaveObject(mine, dir + "/in.eds");
-                Run(f =>
-                {
-                    int n = f.EdgesList.Count - (old == null ? 0 : ((LedEdgesList)LP.FileToObject(custom)).Count);
-                    AnswerFile(Get<FileDialog>(f, "openFileDialog1"), dir + "/in.eds", w => w.DialogResult = DialogResult.OK);
-                    Click(f, "ImportEdgesToolStripMenuItem");
-                    Assert.Equal(n + 2, f.EdgesList.Count);
-                    Assert.Equal(3, f.EdgesList[n + 1].Height);
-                    AnswerFile(Get<FileDialog>(f, "saveFileDialog1"), dir + "/out.eds");
-                    Click(f, "ExportEdgesToolStripMenuItem");
-                    Assert.Equal(2, ((LedEdgesList)LP.FileToObject(dir + "/out.eds")).Count);
-                });
-            }
-            finally
-            {
-                if (old == null) File.Delete(custom); else File.WriteAllBytes(custom, old);
-                Directory.Delete(dir, true);
-            }
+                int n = f.EdgesList.Count;
+                AnswerFile(Get<FileDialog>(f, "openFileDialog1"), dir + "/in.eds", w => w.DialogResult = DialogResult.OK);
+                Click(f, "ImportEdgesToolStripMenuItem");
+                Assert.Equal(n + 2, f.EdgesList.Count);
+                Assert.Equal(3, f.EdgesList[n + 1].Height);
+                AnswerFile(Get<FileDialog>(f, "saveFileDialog1"), dir + "/out.eds");
+                Click(f, "ExportEdgesToolStripMenuItem");
+                Assert.Equal(2, ((LedEdgesList)LP.FileToObject(dir + "/out.eds")).Count);
+            });
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -33,6 +33,34 @@ namespace LedControlSystem.Tests
             if (err != null) throw new Exception(err.ToString());
         }
 
+        // 主窗口用新的程序文件夹(启动时建新工程), 加一个图文分区后交给 body
+        private static void RunMain(Action<mainForm, LedSubarea> body)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "forms" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            LedInformation.LedFolder = root;
+            LedInformation.LedDataFolder = root + "\\Data";
+            LedInformation.LedTempFolder = root + "\\Temp";
+            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
+            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
+            LedInformation.LedEdgesFile = root + "\\Edges.eds";
+            try
+            {
+                RunSta(() =>
+                {
+                    mainForm f = new mainForm();
+                    try
+                    {
+                        f.Show();
+                        Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
+                        body(f, f.ledsys.Panel.Item.Subarea);
+                    }
+                    finally { f.Dispose(); }
+                });
+            }
+            finally { Directory.Delete(root, true); }
+        }
+
         // 模态窗体打开后, 每 300 ms 对它做一步, 做完最后一步关闭它
         private static void WhenShown<F>(params Action<F>[] steps) where F : Form
         {
@@ -60,14 +88,8 @@ namespace LedControlSystem.Tests
         [Fact]
         public void AddTextWritesRtfContentWhosePagesRender()
         {
-            RunSta(() =>
+            RunMain((f, sub) =>
             {
-                mainForm f = new mainForm();
-                try
-                {
-                    f.Show();
-                    Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
-                    LedSubarea sub = f.ledsys.Panel.Item.Subarea;
                     int n = sub.ContentList.Count;
                     WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC");
                     Get<Button>(f, "AddPicOrTxtButton").PerformClick();
@@ -84,22 +106,14 @@ namespace LedControlSystem.Tests
                     Assert.Equal(pages.Count, sub.Content.PageCount);
                     Assert.Equal(sub.DisArea.Size, pages[0].Size);
                     Assert.True(HasColor(pages));
-                }
-                finally { f.Dispose(); }
             });
         }
 
         [Fact]
         public void AddTableWritesZhlThatGetBmpListCutsIntoPages()
         {
-            RunSta(() =>
+            RunMain((f, sub) =>
             {
-                mainForm f = new mainForm();
-                try
-                {
-                    f.Show();
-                    Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
-                    LedSubarea sub = f.ledsys.Panel.Item.Subarea;
                     WhenShown<GridForm>(gf => Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1");
                     Get<Button>(f, "button2").PerformClick();
 

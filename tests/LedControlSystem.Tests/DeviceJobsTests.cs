@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LedCommunicationService;
+using LedControl;
+using LedPublic;
+using SerialportFunction;
+using Xunit;
+
+namespace LedControlSystem.Tests
+{
+    /// <summary>
+    /// Device jobs started from the main window's own buttons, menus and keys against the board
+    /// stand-in (stubs/LedDevice). Message boxes are answered (OK/Yes) and their texts kept in
+    /// boxes. The serial jobs need LD_PRELOAD=stubs/ptyshim/bin/libptyshim.so and root (/dev link).
+    /// </summary>
+    public class DeviceJobsTests : IDisposable
+    {
+        private const string Tty = "/dev/ttyUSB61";
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "jobs" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> boxes = new List<string>();
+        private readonly HashSet<string> seen = new HashSet<string>();
+        private Process dev;
+
+        public DeviceJobsTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            StopDevice();
+            Directory.Delete(dir, true);
+        }
+
+        private void StartDevice(LedPanel p, bool serial)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LedDevice.exe");
+            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); !File.Exists(exe) && d != null; d = d.Parent)
+                exe = Path.Combine(d.FullName, "stubs", "LedDevice", "bin", "Debug", "net48", "LedDevice.exe");
+            UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            EthernetClass.UdpDestPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            probe.Close();
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" --dir \"" + dir + "\" --port " + EthernetClass.UdpDestPort
+                + " --addr " + p.UserAddr + " --width " + p.Width + " --height " + p.Height + " --model " + LedModelInfo.NameList[(int)p.Model] + (serial ? " --tty " + Tty : ""));
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.EnvironmentVariables.Remove("LD_PRELOAD");
+            dev = Process.Start(psi);
+            Assert.Equal("READY", dev.StandardOutput.ReadLine());
+        }
+
+        private void StopDevice()
+        {
+            if (dev == null) return;
+            dev.Kill();
+            dev.WaitForExit();
+            dev = null;
+        }
+
+        private string[] Log()
+        {
+            string f = Path.Combine(dir, "frames.log");
+            return File.Exists(f) ? File.ReadAllLines(f) : new string[0];
+        }
+
+        private bool Got(string via, LedCmdType cmd)
+        {
+            return Log().Any(l => l.StartsWith(via + " " + cmd + " ") && l.EndsWith(" ok"));
+        }
+
+        // 按 Program 的做法建主窗口; 面板的通讯设置在结束时复原; 消息框按 OK/Yes 关闭并记下文本
+        private void Run(Action<mainForm> body, bool charAndCode = false, bool content = false)
+        {
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                mainForm f = null;
+                System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 100 };
+                boxTimer.Tick += delegate
+                {
+                    foreach (Form w in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (w.Visible) seen.Add(w.GetType().Name);
+                        if (w.GetType().Name != "MessageBoxForm" || !w.Visible) continue;
+                        FieldInfo text = w.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        FieldInfo buttons = w.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
+                        lock (boxes) boxes.Add((string)text.GetValue(w));
+                                w.DialogResult = (MessageBoxButtons)buttons.GetValue(w) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                    }
+                };
+                boxTimer.Start();
+                LedPanel p = null;
+                LedPortType type = LedPortType.SerialPort;
+                IPAddress ip = null, userIP = null;
+                string port = null;
+                int baud = 0;
+                LedSubarea added = null;
+                try
+                {
+                    f = new mainForm();
+                    f.CharAndCode = charAndCode;
+                    f.Show();
+                    p = f.ledsys.Panel;
+                    type = p.PortType; ip = p.IP; userIP = p.UserIP; port = p.PortName; baud = p.PortBaudRate;
+                    // 发送要有内容: 当前节目没有分区时用工具栏加一个字幕分区, 结束时删掉
+                    if (content && p.Item.SubareaList.Count == 0)
+                    {
+                        Click(f, "AddMarqueeToolStripButton");
+                        added = p.Item.Subarea;
+                    }
+                    body(f);
+                }
+                catch (Exception ex) { err = ex; }
+                finally
+                {
+                    if (added != null)
+                        typeof(mainForm).GetMethod("DeleteSubarea", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, new object[] { added });
+                    if (p != null)
+                    {
+                        p.PortType = type; p.IP = ip; p.UserIP = userIP; p.PortName = port; p.PortBaudRate = p.UserBaudrate = baud;
+                    }
+                    boxTimer.Stop();
+                    if (f != null) f.Dispose();
+                }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(150000), "timeout");
+            if (err != null) throw new Exception(err.ToString());
+        }
+
+        // 下一个弹出的窗口(类型 T)交给 answer
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form w in Application.OpenForms)
+                    if (w is T && w.Visible) { timer.Stop(); answer((T)w); return; }
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Form w, string name) where T : Control
+        {
+            return (T)w.Controls.Find(name, true)[0];
+        }
+
+        private static void Click(mainForm f, string item)
+        {
+            ((ToolStripItem)typeof(mainForm).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f)).PerformClick();
+        }
+
+        private static void Key(mainForm f, Keys keys)
+        {
+            typeof(mainForm).GetMethod("mainForm_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, new KeyEventArgs(keys) });
+        }
+
+        private static void Ok(Form w)
+        {
+            ((Button)w.AcceptButton).PerformClick();
+        }
+
+        // 设置屏幕参数: 密码 168, 通讯方式网络(IP 127.0.0.1)或串口(Tty)
+        private static void SetPort(mainForm f, bool net)
+        {
+            Answer<codeForm>(c =>
+            {
+                Find<TextBox>(c, "CodeTextBox").Text = "168";
+                Answer<screenForm>(s =>
+                {
+                    Find<ComboBox>(s, "PortTypeBox").SelectedIndex = net ? 1 : 0;
+                    Find<TextBox>(s, "IPTextBox").Text = "127.0.0.1";
+                    Find<ComboBox>(s, "PortNameBox").Text = Tty;
+                    Ok(s);
+                });
+                Ok(c);
+            });
+            Click(f, "设置屏幕参数ToolStripMenuItem");
+            Assert.Equal(net ? LedPortType.Ethernet : LedPortType.SerialPort, f.ledsys.Panel.PortType);
+        }
+
+        // 发送前的分区重叠提示(答"是"继续)之外的消息框
+        private string[] Boxes(mainForm f)
+        {
+            return boxes.Where(b => !b.Contains(f.LedResM.GetString("Mayshowthatisnotnormalwhethetoontinue"))).ToArray();
+        }
+
+        private string Finish(mainForm f, string what)
+        {
+            return what + f.LedResM.GetString("Finish");
+        }
+
+        [Fact]
+        public void SendCurrentScreenOverEthernetReachesTheDataPhase()
+        {
+            Run(f =>
+            {
+                SetPort(f, true);
+                StartDevice(f.ledsys.Panel, false);
+                Click(f, "SendToolStripButton");
+                Assert.Empty(Boxes(f));
+                Assert.Subset(seen, new HashSet<string> { "ProcessBarForm", "sendDisplayForm" });
+                Assert.True(Got("udp", LedCmdType.Clear));
+                Assert.True(Got("udp", LedCmdType.DataTest));
+                Assert.True(Got("udp", LedCmdType.SendBlock));
+                Assert.True(Got("udp", LedCmdType.ReceiveCRC));
+                Assert.True(new FileInfo(Path.Combine(dir, "panel.bin")).Length > 0);
+            }, content: true);
+        }
+
+        [Fact]
+        public void SendAllOverSerialAndCtrlEnterSendThroughThePty()
+        {
+            Run(f =>
+            {
+                SetPort(f, false);
+                StartDevice(f.ledsys.Panel, true);
+                Click(f, "SendAllToolStripButton");
+                Assert.Empty(Boxes(f));
+                Assert.Subset(seen, new HashSet<string> { "ProcessBarForm", "sendDisplayForm" });
+                Assert.True(Got("tty", LedCmdType.Ver));
+                Assert.True(Got("tty", LedCmdType.ReceiveCRC));
+                int crc = Log().Count(l => l.StartsWith("CRC"));
+                Key(f, Keys.Control | Keys.Enter);
+                Assert.Empty(Boxes(f));
+                Assert.Equal(crc + 1, Log().Count(l => l.StartsWith("CRC")));
+            }, content: true);
+        }
+
+        [Fact]
+        public void StoppedBoardGivesTheFailureMessage()
+        {
+            Run(f =>
+            {
+                SetPort(f, false);
+                Click(f, "SendToolStripButton");
+                Assert.Contains(Boxes(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
+                SetPort(f, true);
+                boxes.Clear();
+                Key(f, Keys.Control | Keys.T);
+                Assert.Equal(new[] { "校时" + f.LedResM.GetString("Fail") }, boxes);
+            }, content: true);
+        }
+
+        [Fact]
+        public void PowerOffNeedsTheNewCodeThenPowerOnAndClock()
+        {
+            Run(f =>
+            {
+                string old = f.Configur.OffPowerCode;
+                try
+                {
+                    SetPort(f, true);
+                    StartDevice(f.ledsys.Panel, false);
+                    Answer<SetingCodeForm>(s =>
+                    {
+                        Find<TextBox>(s, "OldCodeTextBox").Text = old;
+                        Find<TextBox>(s, "NewCodeTextBox").Text = Find<TextBox>(s, "ConfirmCodeTextBox").Text = "k9";
+                        Ok(s);
+                    });
+                    Click(f, "OffPowerCodeToolStripMenuItem");
+                    Assert.Equal("k9", f.Configur.OffPowerCode);
+                    Answer<codeForm>(c => { Find<TextBox>(c, "CodeTextBox").Text = "k9"; Ok(c); });
+                    Click(f, "OffPowerToolStripButton");
+                    Assert.True(Got("udp", LedCmdType.TimerOnOff));
+                    Assert.True(Got("udp", LedCmdType.OffLed));
+                    Click(f, "OnPowerToolStripButton");
+                    Assert.True(Got("udp", LedCmdType.Power));
+                    Key(f, Keys.Control | Keys.T);
+                    Assert.True(Got("udp", LedCmdType.Send_AdjustTime));
+                    Assert.Equal(3, boxes.Count);
+                    Assert.EndsWith(Finish(f, "校时"), boxes[2]);
+                }
+                finally { f.Configur.OffPowerCode = old; }
+            });
+        }
+
+        [Fact]
+        public void BrightnessAndTimerOnOffAreSentFromTheirDialogs()
+        {
+            Run(f =>
+            {
+                SetPort(f, false);
+                StartDevice(f.ledsys.Panel, true);
+                Answer<LuminanceForm>(l =>
+                {
+                    Find<RadioButton>(l, "ManualRadioButton").Checked = true;
+                    Find<NumericUpDown>(l, "LevelUpDown").Value = 9;
+                    Find<Button>(l, "SendButton").PerformClick();
+                });
+                Click(f, "LuminanceToolStripButton");
+                Assert.True(Got("tty", LedCmdType.Luminance));
+                Answer<timerOnOffForm>(t => Find<Button>(t, "SendButton").PerformClick());
+                Click(f, "定时开关机ToolStripMenuItem");
+                Assert.True(Got("tty", LedCmdType.TimerOnOff));
+                Assert.Equal(new[] { Finish(f, f.LedResM.GetString("Luminance")), Finish(f, f.LedResM.GetString("TimerSwitch")) }, boxes);
+            });
+        }
+
+        [Fact]
+        public void FindDeviceLoadsTheFoundBoardAsTheProject()
+        {
+            string data = LedInformation.LedDataFolder, keep = Path.Combine(dir, "data");
+            LP.CopyDirectory(new DirectoryInfo(data), new DirectoryInfo(keep));
+            try
+            {
+                Run(f =>
+                {
+                    FindLedDevice.SearchIP = IPAddress.Loopback;
+                    LedPanel board = new LedPanel(96, 48);
+                    board.UserAddr = 7;
+                    StartDevice(board, false);
+                    Answer<FindOneOKForm>(o => Find<Button>(o, "LoadButton").PerformClick());
+                    Click(f, "LinkToolStripButton");
+                    Assert.True(Got("udp", LedCmdType.ReadData));
+                    Assert.Single(boxes);
+                    Assert.Equal(7, f.ledsys.Panel.Addr);
+                    Assert.Equal(96, f.ledsys.Panel.Width);
+                    Assert.Equal(LedPortType.Ethernet, f.ledsys.Panel.PortType);
+                });
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+                LP.CopyDirectory(new DirectoryInfo(keep), new DirectoryInfo(data));
+            }
+        }
+
+        [Fact]
+        public void SerialTestTestWindowAndUdpTestTalkToTheBoard()
+        {
+            Run(f =>
+            {
+                SetPort(f, true);
+                StartDevice(f.ledsys.Panel, true);
+                string ver = "55 " + f.ledsys.Panel.UserAddr.ToString("X2") + " 01 00 00 " + ((0x56 + f.ledsys.Panel.UserAddr) & 0xFF).ToString("X2") + " AA";
+                string reply = null;
+                Answer<comCheckForm>(c =>
+                {
+                    Find<ComboBox>(c, "PortBox").Text = Tty;
+                    Find<TextBox>(c, "SendTextBox").Text = ver;
+                    Ok(c);
+                    System.Windows.Forms.Timer w = new System.Windows.Forms.Timer { Interval = 500 };
+                    w.Tick += delegate { w.Stop(); reply = Find<TextBox>(c, "ReceiveTextBox").Text; c.Close(); };
+                    w.Start();
+                });
+                Click(f, "串口通信测试ToolStripMenuItem");
+                Assert.StartsWith("75", reply);
+                Assert.True(Got("tty", LedCmdType.Ver));
+                Answer<codeForm>(c => { Find<TextBox>(c, "CodeTextBox").Text = "zh"; Ok(c); });
+                Answer<TestForm>(t =>
+                {
+                    Find<ComboBox>(t, "CmdBox").SelectedItem = LedCmdType.readInfo;
+                    Ok(t);
+                    t.Close();
+                });
+                Key(f, Keys.Alt | Keys.Shift | Keys.T);
+                Assert.True(Got("udp", LedCmdType.readInfo));
+                Key(f, Keys.Control | Keys.U);
+                UdpTest u = Application.OpenForms.OfType<UdpTest>().Single();
+                Find<TextBox>(u, "IPTextBox").Text = "127.0.0.1";
+                Find<NumericUpDown>(u, "PortUpDown").Value = EthernetClass.UdpDestPort;
+                Find<TextBox>(u, "SendTextBox").Text = ver;
+                Ok(u);
+                for (int i = 0; i < 50 && Find<TextBox>(u, "ReceiveTextBox").Text == ""; i++) { Thread.Sleep(20); Application.DoEvents(); }
+                Assert.Contains(" 75 ", " " + Find<TextBox>(u, "ReceiveTextBox").Text);
+                u.Close();
+                Assert.Equal(2, Log().Count(l => l.Contains(" Ver ")));
+            });
+        }
+
+        [Fact]
+        public void CharacterCardFormsSendWhenCharAndCodeIsSet()
+        {
+            Run(f =>
+            {
+                Assert.True(((ToolStripItem)typeof(mainForm).GetField("字符卡发送ToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f)).Available);
+                SetPort(f, true);
+                StartDevice(f.ledsys.Panel, false);
+                Answer<CharForm>(c =>
+                {
+                    Find<TextBox>(c, "CharTextBox").Text = "AB";
+                    Find<Button>(c, "SendButton").PerformClick();
+                    c.Close();
+                });
+                Click(f, "字符卡发送ToolStripMenuItem");
+                Answer<ProgramForm>(p =>
+                {
+                    Find<Button>(p, "ParameterButton").PerformClick();
+                    p.Close();
+                });
+                Click(f, "编程ToolStripMenuItem");
+                for (int i = 0; i < 50 && !Log().Any(l => l.StartsWith("udp BAD 41-42")); i++) Thread.Sleep(20);
+                Assert.Contains(Log(), l => l.StartsWith("udp BAD 41-42"));
+                Assert.True(Got("udp", LedCmdType.WriteParameter));
+            }, true);
+        }
+
+        [Fact]
+        public void UsbWriteToAFolderStandingInForTheDrive()
+        {
+            string drive = Path.Combine(dir, "usb");
+            Directory.CreateDirectory(drive);
+            Run(f =>
+            {
+                Answer<USBForm>(u =>
+                {
+                    // Mono lists no removable drive: the test adds the button the form makes for one
+                    Button b = new Button { Text = "usb", Tag = drive, Parent = u };
+                    ((EventHandler)Delegate.CreateDelegate(typeof(EventHandler), u, "USBButton_Click"))(b, EventArgs.Empty);
+                });
+                Click(f, "USBToolStripButton");
+                Assert.Equal(new[] { f.LedResM.GetString("Datafileswillwritemobileequipment") + "usb", f.LedResM.GetString("USBWriteSuccess") }, boxes);
+                byte[] zh = File.ReadAllBytes(Path.Combine(drive, "led.zh"));
+                Assert.True(zh.Length > 4096);
+            }, content: true);
+        }
+    }
+}

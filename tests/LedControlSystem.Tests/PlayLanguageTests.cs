@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LedControl;
+using LedControlDisplay;
+using LedPublic;
+using Xunit;
+
+namespace LedControlSystem.Tests
+{
+    // 模拟播放、界面语言、皮肤: 按 Program 的做法建主窗口, 点菜单, 读播放画面、界面文字和配置文件
+    public class PlayLanguageTests
+    {
+        // 每个测试用新的程序文件夹(新工程、新配置), 结束后换回原来的
+        private static void Run(Action<mainForm> body)
+        {
+            string[] old = { LedInformation.LedFolder, LedInformation.LedDataFolder, LedInformation.LedTempFolder, LedInformation.LedConfigurFile, LedInformation.LedCustomEdgesFile, LedInformation.LedEdgesFile };
+            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            LedInformation.LedFolder = root;
+            LedInformation.LedDataFolder = root + "\\Data";
+            LedInformation.LedTempFolder = root + "\\Temp";
+            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
+            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
+            LedInformation.LedEdgesFile = root + "\\Edges.eds";
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                mainForm f = null;
+                try
+                {
+                    f = new mainForm();
+                    f.Show();
+                    body(f);
+                }
+                catch (Exception ex) { err = ex; }
+                finally { if (f != null) f.Dispose(); }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            bool done = t.Join(120000);
+            LedInformation.LedFolder = old[0];
+            LedInformation.LedDataFolder = old[1];
+            LedInformation.LedTempFolder = old[2];
+            LedInformation.LedConfigurFile = old[3];
+            LedInformation.LedCustomEdgesFile = old[4];
+            LedInformation.LedEdgesFile = old[5];
+            Assert.True(done, "timeout");
+            try { Directory.Delete(root, true); } catch (IOException) { }
+            if (err != null) throw new Exception(err.ToString());
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Click(object o, string item)
+        {
+            Get<ToolStripItem>(o, item).PerformClick();
+        }
+
+        private static int Lit(Bitmap b, int rows)
+        {
+            int n = 0;
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < rows; y++)
+                    if (b.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) n++;
+            return n;
+        }
+
+        // 播放窗口打开后每 100ms 看一次播放画面, 满 n 次交给 act; 没有窗口时 5 秒后放弃
+        private static void WhilePlaying(int n, Action<PlayForm, List<Bitmap>> act)
+        {
+            List<Bitmap> frames = new List<Bitmap>();
+            int waited = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                PlayForm p = Application.OpenForms.OfType<PlayForm>().FirstOrDefault(w => w.Visible);
+                if (p == null) { if (++waited > 50) timer.Stop(); return; }
+                LedSysPlay lp = Get<LedSysPlay>(p, "ledplay");
+                if (lp != null) lock (lp) frames.Add((Bitmap)lp.PlayBmp.Clone());
+                if (frames.Count < n) return;
+                timer.Stop();
+                act(p, frames);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void PlayShowsTheMarqueeAndBorderMovingZoomsAndEndCloses()
+        {
+            Run(f =>
+            {
+                LedEdgesParam border = f.ledsys.Panel.Item.Edges;//节目边框, 顺时针转动
+                border.EN = true;
+                border.Width = 1;
+                border.Num = 2;
+                border.Mode = 1;
+                Click(f, "AddMarqueeToolStripButton");
+                f.ledsys.Panel.Item.Subarea.Content.Entry = 3;//连续左移
+                Get<TextBox>(f, "MarqueeTextBox").Text = "Hello LED";
+                //打字后的定时器: 存字幕文件, 生成播放页
+                typeof(mainForm).GetMethod("MarqueeTextBox1ChangeTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                List<Bitmap> seen = null;
+                int zoom = 0;
+                Image shown = null;
+                WhilePlaying(15, (p, frames) =>
+                {
+                    seen = frames;
+                    Click(p, "toolStripButton1");
+                    zoom = Get<int>(p, "Zoon");
+                    Application.DoEvents();
+                    shown = Get<PictureBox>(p, "pictureBox1").Image;
+                    Click(p, "PlagEndButton");
+                });
+                Click(f, "playToolStripMenuItem");//编辑 > 模拟播放(当前节目), 模式窗口, 按结束返回
+                Assert.NotNull(seen);
+                int h = f.ledsys.Panel.Height;
+                Assert.True(seen.Select(b => Lit(b, h)).Distinct().Count() > 1, "the marquee does not move");
+                Assert.True(seen.Select(b => Lit(b, 1)).Max() > 0, "no border");
+                Assert.True(seen.Select(b => b.GetPixel(0, 0).ToArgb()).Distinct().Count() > 1, "the border does not move");
+                Assert.Equal(2, zoom);
+                Assert.Equal(new Size(f.ledsys.Panel.Width * 2, f.ledsys.Panel.Height * 2), shown.Size);
+                Assert.DoesNotContain(Application.OpenForms.OfType<PlayForm>(), w => w.Visible);
+
+                //工具栏 播放(整屏), 结束
+                bool ended = false;
+                WhilePlaying(3, (p, frames) => { Click(p, "PlagEndButton"); ended = true; });
+                Click(f, "PlayToolStripButton");
+                Assert.True(ended);
+            });
+        }
+
+        [Fact]
+        public void EnglishSwitchesTheTextsAndIsKeptForTheNextStart()
+        {
+            Run(f =>
+            {
+                ComponentResourceManager res = new ComponentResourceManager(typeof(mainForm));
+                string en = res.GetString("playToolStripMenuItem.Text", new CultureInfo("en-US"));
+                Assert.NotEqual(res.GetString("playToolStripMenuItem.Text", CultureInfo.InvariantCulture), en);
+                Click(f, "EnglishToolStripMenuItem");
+                Assert.Equal(en, Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
+                Assert.Equal(LP.ResM.GetString("Prompt", new CultureInfo("en-US")), f.LedResM.GetString("Prompt"));
+                //窗体事件只订阅一次: 滚轮三格放大一级
+                int z = f.ledsys.Panel.Zoon;
+                for (int i = 0; i < 3; i++)
+                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
+                Assert.Equal(z + 1, f.ledsys.Panel.Zoon);
+
+                mainForm next = new mainForm();//下次启动读配置文件
+                try
+                {
+                    Assert.Equal(LanguageType.English, next.Configur.Language);
+                    Assert.Equal(en, Get<ToolStripItem>(next, "playToolStripMenuItem").Text);
+                }
+                finally { next.Dispose(); }
+                Click(f, "HebrewToolStripMenuItem");
+                Assert.Equal(res.GetString("playToolStripMenuItem.Text", new CultureInfo("he")), Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
+            });
+        }
+
+        [Fact]
+        public void ASkinMenuItemChangesTheSkinSetting()
+        {
+            Run(f =>
+            {
+                Click(f, "Blue2SkinMenuItem");
+                Assert.Equal(2, f.Configur.Skin);
+                Assert.Equal(Color.FromArgb(0, 127, 255), f.BackColor);
+                Click(f, "DefaultSkinMenuItem");
+                Assert.Equal(0, f.Configur.Skin);
+                using (FileStream s = File.OpenRead(LedInformation.LedConfigurFile))
+                    Assert.Equal(0, ((LedControlOptionConfigur)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(s)).Skin);
+            });
+        }
+    }
+}
