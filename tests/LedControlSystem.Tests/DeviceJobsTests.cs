@@ -88,11 +88,12 @@ namespace LedControlSystem.Tests
                 {
                     foreach (Form w in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        if (w.Visible) seen.Add(w.GetType().Name);
+                        if (w.Visible && seen.Add(w.GetType().Name)) File.AppendAllText("/tmp/devicejobs/trace", "form " + w.GetType().Name + "\n");
                         if (w.GetType().Name != "MessageBoxForm" || !w.Visible) continue;
                         FieldInfo text = w.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         FieldInfo buttons = w.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
                         lock (boxes) boxes.Add((string)text.GetValue(w));
+                        File.AppendAllText("/tmp/devicejobs/trace", (string)text.GetValue(w) + "\n");
                                 w.DialogResult = (MessageBoxButtons)buttons.GetValue(w) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                     }
                 };

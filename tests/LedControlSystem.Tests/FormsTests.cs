@@ -90,22 +90,22 @@ namespace LedControlSystem.Tests
         {
             RunMain((f, sub) =>
             {
-                    int n = sub.ContentList.Count;
-                    WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC");
-                    Get<Button>(f, "AddPicOrTxtButton").PerformClick();
+                int n = sub.ContentList.Count;
+                WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC");
+                Get<Button>(f, "AddPicOrTxtButton").PerformClick();
 
-                    Assert.Equal(n + 1, sub.ContentList.Count);
-                    Assert.Equal(LedContentType.Rtf, sub.Content.ContentType);
-                    // 汉字以 RTF 的 \uN? 存下, 读回来仍是原文
-                    string file = sub.Dir + "\\" + sub.Content.FileName;
-                    Assert.Contains("\\u27979?", File.ReadAllText(file));
-                    RichTextBox r = new RichTextBox();
-                    r.LoadFile(file);
-                    Assert.StartsWith("测试ABC", r.Text);
-                    IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.FileName + ".lt");
-                    Assert.Equal(pages.Count, sub.Content.PageCount);
-                    Assert.Equal(sub.DisArea.Size, pages[0].Size);
-                    Assert.True(HasColor(pages));
+                Assert.Equal(n + 1, sub.ContentList.Count);
+                Assert.Equal(LedContentType.Rtf, sub.Content.ContentType);
+                // 汉字以 RTF 的 \uN? 存下, 读回来仍是原文
+                string file = sub.Dir + "\\" + sub.Content.FileName;
+                Assert.Contains("\\u27979?", File.ReadAllText(file));
+                RichTextBox r = new RichTextBox();
+                r.LoadFile(file);
+                Assert.StartsWith("测试ABC", r.Text);
+                IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.FileName + ".lt");
+                Assert.Equal(pages.Count, sub.Content.PageCount);
+                Assert.Equal(sub.DisArea.Size, pages[0].Size);
+                Assert.True(HasColor(pages));
             });
         }
 
@@ -114,25 +114,23 @@ namespace LedControlSystem.Tests
         {
             RunMain((f, sub) =>
             {
-                    WhenShown<GridForm>(gf => Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1");
-                    Get<Button>(f, "button2").PerformClick();
+                WhenShown<GridForm>(gf => Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1");
+                Get<Button>(f, "button2").PerformClick();
 
-                    Assert.Equal(LedContentType.Table, sub.Content.ContentType);
-                    Assert.EndsWith(".zhl", sub.Content.FileName);
-                    FlexCell.Grid g = new FlexCell.Grid();
-                    g.OpenFile(sub.Dir + "\\" + sub.Content.FileName);
-                    Assert.Equal("A1", g.Cell(1, 1).Text);
-                    // 表头以下的高度(含 1~2 像素框线)按分区高度切页
-                    int h = 0, H = sub.DisArea.Height;
-                    for (int i = 1; i < g.Rows; i++) h += g.Row(i).Height;
-                    IList<Bitmap> pages = sub.Content.Table.GetBmpList();
-                    Assert.InRange(pages.Count, (h + H - 1) / H, (h + 2 + H - 1) / H);
-                    Assert.True(pages.Count > 1);
-                    Assert.Equal(sub.DisArea.Size, pages[0].Size);
-                    Assert.True(HasColor(pages));
-                    Assert.Equal(pages.Count, sub.Content.PageCount);
-                }
-                finally { f.Dispose(); }
+                Assert.Equal(LedContentType.Table, sub.Content.ContentType);
+                Assert.EndsWith(".zhl", sub.Content.FileName);
+                FlexCell.Grid g = new FlexCell.Grid();
+                g.OpenFile(sub.Dir + "\\" + sub.Content.FileName);
+                Assert.Equal("A1", g.Cell(1, 1).Text);
+                // 表头以下的高度(含 1~2 像素框线)按分区高度切页
+                int h = 0, H = sub.DisArea.Height;
+                for (int i = 1; i < g.Rows; i++) h += g.Row(i).Height;
+                IList<Bitmap> pages = sub.Content.Table.GetBmpList();
+                Assert.InRange(pages.Count, (h + H - 1) / H, (h + 2 + H - 1) / H);
+                Assert.True(pages.Count > 1);
+                Assert.Equal(sub.DisArea.Size, pages[0].Size);
+                Assert.True(HasColor(pages));
+                Assert.Equal(pages.Count, sub.Content.PageCount);
             });
         }
 

@@ -170,6 +170,49 @@ namespace LedControlSystem.Tests
             });
         }
 
+        // 下一个弹出的模式窗口(类型 T)交给 answer
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T w = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (w != null) { timer.Stop(); answer(w); }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void OptionsSetTheSkinNowAndTheLanguageForTheNextStart()
+        {
+            Run(f =>
+            {
+                Answer<OptionForm>(o =>
+                {
+                    ((ComboBox)o.Controls.Find("SkinBox", true)[0]).SelectedIndex = 1;
+                    ((ComboBox)o.Controls.Find("LanguageBox", true)[0]).SelectedIndex = 1;
+                    ((Button)o.Controls.Find("OkButton", true)[0]).PerformClick();
+                });
+                Click(f, "OptionToolStripMenuItem");
+                Assert.Equal(1, f.Configur.Skin);
+                Assert.Equal(Color.Teal, f.BackColor);
+                Assert.Equal(LanguageType.English, f.Configur.Language);
+                Assert.NotEqual(new ComponentResourceManager(typeof(mainForm)).GetString("playToolStripMenuItem.Text", new CultureInfo("en-US")), Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
+            });
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            Run(f =>
+            {
+                string text = null;
+                Answer<AboutForm>(a => { text = a.Controls.Find("VersionLabel", true)[0].Text; ((Button)a.Controls.Find("OkButton", true)[0]).PerformClick(); });
+                Click(f, "关于ToolStripMenuItem1");
+                Assert.EndsWith(f.Version, text);
+            });
+        }
+
         [Fact]
         public void ASkinMenuItemChangesTheSkinSetting()
         {
