@@ -394,7 +394,7 @@ namespace LedControlSystem
             int t = (sender as ComboBox).SelectedIndex;
 
             if (t >= 0)
-                ledsys.Panel.Item.Subarea.Content.Delay = Convert.ToInt16(t);
+                ledsys.Panel.Item.Subarea.Content.Delay = Convert.ToInt16(t / DelayUnit);
         }
 
         private void MarqueeEntrySpeedBox_SelectedIndexChanged_1(object sender, EventArgs e)

@@ -43,6 +43,8 @@ namespace LedControlSystem
             this.toolStripMenuItem2.Click += new System.EventHandler(this.DelPanelButton_Click);
             this.AddLedPanelToolStripMenuItem.Click += new System.EventHandler(this.AddPanelToolButton_Click);
             this.DeleteLedPanelToolStripMenuItem1.Click += new System.EventHandler(this.DelPanelButton_Click);
+            this.ExportEdgesToolStripMenuItem.Click += new System.EventHandler(this.ExportEdgesToolStripMenuItem_Click);
+            this.ImportEdgesToolStripMenuItem.Click += new System.EventHandler(this.ImportEdgesToolStripMenuItem_Click);
             this.NodeSelectImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.NodeSelectImageList.TransparentColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.groupBox1, "groupBox1");

@@ -74,6 +74,7 @@ namespace LedCommunicationService
             {
                 ss.Message = ex.Message;
                 ss.State = PortStateType.COMEnable;
+                DataState.TheEnd = true;
                 ss.End = true;
                 return;
             }
@@ -125,6 +126,8 @@ namespace LedCommunicationService
             finally
             {
                 port.Close();
+                // The send dialog looks at the result only once TheEnd is set, also when generating failed.
+                DataState.TheEnd = true;
                 ss.End = true;
             }
         }

@@ -88,13 +88,12 @@ namespace LedControlSystem.Tests
                 {
                     foreach (Form w in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        if (w.Visible && seen.Add(w.GetType().Name)) File.AppendAllText("/tmp/devicejobs/trace", "form " + w.GetType().Name + "\n");
+                        if (w.Visible) seen.Add(w.GetType().Name);
                         if (w.GetType().Name != "MessageBoxForm" || !w.Visible) continue;
                         FieldInfo text = w.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         FieldInfo buttons = w.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
                         lock (boxes) boxes.Add((string)text.GetValue(w));
-                        File.AppendAllText("/tmp/devicejobs/trace", (string)text.GetValue(w) + "\n");
-                                w.DialogResult = (MessageBoxButtons)buttons.GetValue(w) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                        w.DialogResult = (MessageBoxButtons)buttons.GetValue(w) == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                     }
                 };
                 boxTimer.Start();
@@ -117,13 +116,13 @@ namespace LedControlSystem.Tests
                         Click(f, "AddMarqueeToolStripButton");
                         added = p.Item.Subarea;
                     }
+                    boxes.Clear();
                     body(f);
                 }
                 catch (Exception ex) { err = ex; }
                 finally
                 {
-                    if (added != null)
-                        typeof(mainForm).GetMethod("DeleteSubarea", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, new object[] { added });
+                    if (added != null) f.DeleteSubarea(added);
                     if (p != null)
                     {
                         p.PortType = type; p.IP = ip; p.UserIP = userIP; p.PortName = port; p.PortBaudRate = p.UserBaudrate = baud;

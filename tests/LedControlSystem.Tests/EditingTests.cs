@@ -15,17 +15,23 @@ namespace LedControlSystem.Tests
     // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
     public class EditingTests
     {
-        // 每个测试用新的程序文件夹, 启动时建新工程
-        private static void Run(Action<mainForm> body)
+        private static void SetFolder(string root)
         {
-            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
             LedInformation.LedFolder = root;
             LedInformation.LedDataFolder = root + "\\Data";
             LedInformation.LedTempFolder = root + "\\Temp";
             LedInformation.LedConfigurFile = root + "\\Configuration.ini";
             LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
             LedInformation.LedEdgesFile = root + "\\Edges.eds";
+        }
+
+        // 每个测试用新的程序文件夹, 启动时建新工程
+        private static void Run(Action<mainForm> body)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string folder = LedInformation.LedFolder;
+            SetFolder(root);
             Exception err = null;
             Thread t = new Thread(() =>
             {
@@ -43,6 +49,7 @@ namespace LedControlSystem.Tests
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             Assert.True(t.Join(120000), "timeout");
+            SetFolder(folder);
             Directory.Delete(root, true);
             if (err != null) throw new Exception(err.ToString());
         }
@@ -86,15 +93,25 @@ namespace LedControlSystem.Tests
             timer.Start();
         }
 
-        // 文件框填入 path 后确定, 接着的模式窗口交给 next
+        // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next
         private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
         {
             d.InitialDirectory = Path.GetDirectoryName(path);
             Answer(w =>
             {
-                Get<ComboBox>(d, "fileNameComboBox").Text = path;
-                if (next != null) Answer(next);
-                Get<Button>(d, "openSaveButton").PerformClick();
+                System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 300 };
+                again.Tick += delegate
+                {
+                    if (!w.Visible)
+                    {
+                        again.Stop();
+                        if (next != null) Answer(next);
+                        return;
+                    }
+                    Get<ComboBox>(d, "fileNameComboBox").Text = path;
+                    Get<Button>(d, "openSaveButton").PerformClick();
+                };
+                again.Start();
             });
         }
 
