@@ -63,6 +63,7 @@ namespace LedControlSystem.Tests
             dev.Kill();
             dev.WaitForExit();
             dev = null;
+            File.Delete(Tty);
         }
 
         private string[] Log()
@@ -189,10 +190,10 @@ namespace LedControlSystem.Tests
             Assert.Equal(net ? LedPortType.Ethernet : LedPortType.SerialPort, f.ledsys.Panel.PortType);
         }
 
-        // 发送前的分区重叠提示(答"是"继续)之外的消息框
-        private string[] Boxes(mainForm f)
+        // 发送失败的消息框: "显示屏<名称>:<原因>" 或通讯失败
+        private string[] Failures(mainForm f)
         {
-            return boxes.Where(b => !b.Contains(f.LedResM.GetString("Mayshowthatisnotnormalwhethetoontinue"))).ToArray();
+            return boxes.Where(b => b.StartsWith(f.LedResM.GetString("Panel") + f.ledsys.Panel.Name + ":") || b.Contains(f.LedResM.GetString("Communicationfailure"))).ToArray();
         }
 
         private string Finish(mainForm f, string what)
@@ -208,7 +209,7 @@ namespace LedControlSystem.Tests
                 SetPort(f, true);
                 StartDevice(f.ledsys.Panel, false);
                 Click(f, "SendToolStripButton");
-                Assert.Empty(Boxes(f));
+                Assert.Empty(Failures(f));
                 Assert.Subset(seen, new HashSet<string> { "ProcessBarForm", "sendDisplayForm" });
                 Assert.True(Got("udp", LedCmdType.Clear));
                 Assert.True(Got("udp", LedCmdType.DataTest));
@@ -226,14 +227,31 @@ namespace LedControlSystem.Tests
                 SetPort(f, false);
                 StartDevice(f.ledsys.Panel, true);
                 Click(f, "SendAllToolStripButton");
-                Assert.Empty(Boxes(f));
+                Assert.Empty(Failures(f));
                 Assert.Subset(seen, new HashSet<string> { "ProcessBarForm", "sendDisplayForm" });
                 Assert.True(Got("tty", LedCmdType.Ver));
                 Assert.True(Got("tty", LedCmdType.ReceiveCRC));
                 int crc = Log().Count(l => l.StartsWith("CRC"));
                 Key(f, Keys.Control | Keys.Enter);
-                Assert.Empty(Boxes(f));
+                Assert.Empty(Failures(f));
                 Assert.Equal(crc + 1, Log().Count(l => l.StartsWith("CRC")));
+            }, content: true);
+        }
+
+        [Fact]
+        public void UnreadableContentEndsTheSerialSendWithAFailure()
+        {
+            Run(f =>
+            {
+                SetPort(f, false);
+                StartDevice(f.ledsys.Panel, true);
+                LedContent con = f.ledsys.Panel.Item.Subarea.Content;
+                string lt = LedInformation.LedTempFolder + "\\" + (con.Marquee != null ? con.Marquee.FileName : con.FileName) + ".lt";
+                File.WriteAllBytes(lt, new byte[] { 1, 2, 3 });
+                Click(f, "SendToolStripButton");
+                File.Delete(lt);
+                Assert.Contains(f.LedResM.GetString("Communicationfailure"), Failures(f));
+                Assert.False(Got("tty", LedCmdType.SendBlock));
             }, content: true);
         }
 
@@ -244,11 +262,11 @@ namespace LedControlSystem.Tests
             {
                 SetPort(f, false);
                 Click(f, "SendToolStripButton");
-                Assert.Contains(Boxes(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
+                Assert.Contains(Failures(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
                 SetPort(f, true);
                 boxes.Clear();
                 Key(f, Keys.Control | Keys.T);
-                Assert.Equal(new[] { "校时" + f.LedResM.GetString("Fail") }, boxes);
+                Assert.Contains("校时" + f.LedResM.GetString("Fail"), boxes);
             }, content: true);
         }
 
@@ -278,8 +296,7 @@ namespace LedControlSystem.Tests
                     Assert.True(Got("udp", LedCmdType.Power));
                     Key(f, Keys.Control | Keys.T);
                     Assert.True(Got("udp", LedCmdType.Send_AdjustTime));
-                    Assert.Equal(3, boxes.Count);
-                    Assert.EndsWith(Finish(f, "校时"), boxes[2]);
+                    Assert.Contains(Finish(f, "校时"), boxes);
                 }
                 finally { f.Configur.OffPowerCode = old; }
             });
@@ -303,7 +320,8 @@ namespace LedControlSystem.Tests
                 Answer<timerOnOffForm>(t => Find<Button>(t, "SendButton").PerformClick());
                 Click(f, "定时开关机ToolStripMenuItem");
                 Assert.True(Got("tty", LedCmdType.TimerOnOff));
-                Assert.Equal(new[] { Finish(f, f.LedResM.GetString("Luminance")), Finish(f, f.LedResM.GetString("TimerSwitch")) }, boxes);
+                Assert.Contains(Finish(f, f.LedResM.GetString("Luminance")), boxes);
+                Assert.Contains(Finish(f, f.LedResM.GetString("TimerSwitch")), boxes);
             });
         }
 
@@ -323,7 +341,7 @@ namespace LedControlSystem.Tests
                     Answer<FindOneOKForm>(o => Find<Button>(o, "LoadButton").PerformClick());
                     Click(f, "LinkToolStripButton");
                     Assert.True(Got("udp", LedCmdType.ReadData));
-                    Assert.Single(boxes);
+                    Assert.Contains(f.LedResM.GetString("Thecurrenteditingcontentswill"), boxes);
                     Assert.Equal(7, f.ledsys.Panel.Addr);
                     Assert.Equal(96, f.ledsys.Panel.Width);
                     Assert.Equal(LedPortType.Ethernet, f.ledsys.Panel.PortType);

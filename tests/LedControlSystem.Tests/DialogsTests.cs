@@ -5,56 +5,13 @@ using System.Threading;
 using System.Windows.Forms;
 using LedControl;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
     // 主窗口打开的对话框: 点主菜单, 填对话框的控件, 按确定, 读面板或配置
     public class DialogsTests
     {
-        private static void Run(Action<mainForm> body)
-        {
-            Exception err = null;
-            Thread t = new Thread(() =>
-            {
-                mainForm f = null;
-                try
-                {
-                    f = new mainForm();
-                    f.Show();
-                    body(f);
-                }
-                catch (Exception ex) { err = ex; }
-                finally { if (f != null) f.Dispose(); }
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(120000), "timeout");
-            if (err != null) throw new Exception(err.ToString());
-        }
-
-        // 下一个弹出的模式窗口(类型 T)交给 answer
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form w in Application.OpenForms)
-                    if (w is T && w.Visible) { timer.Stop(); answer((T)w); return; }
-            };
-            timer.Start();
-        }
-
-        private static T Find<T>(Form w, string name) where T : Control
-        {
-            return (T)w.Controls.Find(name, true)[0];
-        }
-
-        private static void Click(mainForm f, string item)
-        {
-            ((ToolStripItem)typeof(mainForm).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f)).PerformClick();
-        }
-
         [Fact]
         public void ScreenSettingsNeedThePasswordThenWriteThePanel()
         {

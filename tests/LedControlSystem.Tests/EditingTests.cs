@@ -9,95 +9,18 @@ using LedControl;
 using LedControlDisplay;
 using LedPublic;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
     // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
     public class EditingTests
     {
-        private static void SetFolder(string root)
-        {
-            LedInformation.LedFolder = root;
-            LedInformation.LedDataFolder = root + "\\Data";
-            LedInformation.LedTempFolder = root + "\\Temp";
-            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
-            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
-            LedInformation.LedEdgesFile = root + "\\Edges.eds";
-        }
-
-        // 每个测试用新的程序文件夹, 启动时建新工程
-        private static void Run(Action<mainForm> body)
-        {
-            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
-            string folder = LedInformation.LedFolder;
-            SetFolder(root);
-            Exception err = null;
-            Thread t = new Thread(() =>
-            {
-                mainForm f = null;
-                try
-                {
-                    f = new mainForm();
-                    f.Show();//Load 载入工程, 开始窗口自己关闭
-                    body(f);
-                }
-                catch (Exception ex) { err = ex; }
-                finally { if (f != null) f.Dispose(); }
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(120000), "timeout");
-            SetFolder(folder);
-            Directory.Delete(root, true);
-            if (err != null) throw new Exception(err.ToString());
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (fi != null) return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static void Click(mainForm f, string item)
-        {
-            Get<ToolStripItem>(f, item).PerformClick();
-        }
-
-        // 下一个弹出的模式窗口交给 answer
-        private static void Answer(Action<Form> answer)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form w in Application.OpenForms)
-                {
-                    if (w.Modal && w.Visible && !(w is startForm))
-                    {
-                        timer.Stop();
-                        answer(w);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next
         private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
         {
             d.InitialDirectory = Path.GetDirectoryName(path);
-            Answer(w =>
+            Answer<Form>(w =>
             {
                 System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 300 };
                 again.Tick += delegate
@@ -105,7 +28,7 @@ namespace LedControlSystem.Tests
                     if (!w.Visible)
                     {
                         again.Stop();
-                        if (next != null) Answer(next);
+                        if (next != null) Answer<Form>(next);
                         return;
                     }
                     Get<ComboBox>(d, "fileNameComboBox").Text = path;
@@ -134,10 +57,10 @@ namespace LedControlSystem.Tests
             string name = "Prj" + DateTime.Now.Ticks % 100000;
             Run(f =>
             {
-                Answer(w =>
+                Answer<Form>(w =>
                 {
                     w.DialogResult = DialogResult.Yes;
-                    Answer(n =>
+                    Answer<Form>(n =>
                     {
                         n.Controls.Find("NameTextBox", true)[0].Text = name;
                         ((Button)n.AcceptButton).PerformClick();
@@ -165,7 +88,7 @@ namespace LedControlSystem.Tests
                 Assert.NotSame(items[n].SubareaList[0], items[n + 1].SubareaList[0]);
                 TreeView tree = Get<TreeView>(f, "treeView1");
                 tree.SelectedNode = tree.Nodes[f.ledsys.Panel.Index].Nodes[n + 1];
-                Answer(w => w.DialogResult = DialogResult.Yes);
+                Answer<Form>(w => w.DialogResult = DialogResult.Yes);
                 Click(f, "删除ToolStripMenuItem");
                 Assert.Equal(n + 1, items.Count);
             });
@@ -220,7 +143,7 @@ namespace LedControlSystem.Tests
                 Get<Button>(f, "PicOrTxtDownButton").PerformClick();
                 Assert.Equal(first, sub.ContentList[1].FileName);
                 Assert.Equal(1, list.SelectedIndex);
-                Answer(w => w.DialogResult = DialogResult.Yes);
+                Answer<Form>(w => w.DialogResult = DialogResult.Yes);
                 Get<Button>(f, "DelPicOrTxtButton").PerformClick();
                 Assert.Equal(1, sub.ContentList.Count);
                 Assert.Same(sub.ContentList[0], sub.Content);
@@ -266,7 +189,7 @@ namespace LedControlSystem.Tests
                 Click(f, "AddClockToolStripMenuItem");
                 LedItem item = f.ledsys.Panel.Item;
                 Call(f, "Subarea_MouseDown", f.LedSysSubDisList[0].DisPanel, Mouse(MouseButtons.Right, 1, 1));
-                Answer(w => w.DialogResult = DialogResult.Yes);
+                Answer<Form>(w => w.DialogResult = DialogResult.Yes);
                 Click(f, "删除ToolStripMenuItem");
                 Assert.Equal(1, item.SubareaList.Count);
                 Assert.Equal(LedContentType.Clock, item.SubareaList[0].SubType);

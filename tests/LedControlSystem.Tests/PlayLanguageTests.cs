@@ -12,61 +12,13 @@ using LedControl;
 using LedControlDisplay;
 using LedPublic;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
     // 模拟播放、界面语言、皮肤: 按 Program 的做法建主窗口, 点菜单, 读播放画面、界面文字和配置文件
     public class PlayLanguageTests
     {
-        // 每个测试用新的程序文件夹(新工程、新配置), 结束后换回原来的
-        private static void Run(Action<mainForm> body)
-        {
-            string[] old = { LedInformation.LedFolder, LedInformation.LedDataFolder, LedInformation.LedTempFolder, LedInformation.LedConfigurFile, LedInformation.LedCustomEdgesFile, LedInformation.LedEdgesFile };
-            string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
-            LedInformation.LedFolder = root;
-            LedInformation.LedDataFolder = root + "\\Data";
-            LedInformation.LedTempFolder = root + "\\Temp";
-            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
-            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
-            LedInformation.LedEdgesFile = root + "\\Edges.eds";
-            Exception err = null;
-            Thread t = new Thread(() =>
-            {
-                mainForm f = null;
-                try
-                {
-                    f = new mainForm();
-                    f.Show();
-                    body(f);
-                }
-                catch (Exception ex) { err = ex; }
-                finally { if (f != null) f.Dispose(); }
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            bool done = t.Join(120000);
-            LedInformation.LedFolder = old[0];
-            LedInformation.LedDataFolder = old[1];
-            LedInformation.LedTempFolder = old[2];
-            LedInformation.LedConfigurFile = old[3];
-            LedInformation.LedCustomEdgesFile = old[4];
-            LedInformation.LedEdgesFile = old[5];
-            Assert.True(done, "timeout");
-            try { Directory.Delete(root, true); } catch (IOException) { }
-            if (err != null) throw new Exception(err.ToString());
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static void Click(object o, string item)
-        {
-            Get<ToolStripItem>(o, item).PerformClick();
-        }
 
         private static int Lit(Bitmap b, int rows)
         {
@@ -168,18 +120,6 @@ namespace LedControlSystem.Tests
                 Click(f, "HebrewToolStripMenuItem");
                 Assert.Equal(res.GetString("playToolStripMenuItem.Text", new CultureInfo("he")), Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
             });
-        }
-
-        // 下一个弹出的模式窗口(类型 T)交给 answer
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                T w = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (w != null) { timer.Stop(); answer(w); }
-            };
-            timer.Start();
         }
 
         [Fact]
