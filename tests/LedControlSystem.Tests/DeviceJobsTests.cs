@@ -13,6 +13,7 @@ using LedControl;
 using LedPublic;
 using SerialportFunction;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
@@ -77,13 +78,11 @@ namespace LedControlSystem.Tests
             return Log().Any(l => l.StartsWith(via + " " + cmd + " ") && l.EndsWith(" ok"));
         }
 
-        // 按 Program 的做法建主窗口; 面板的通讯设置在结束时复原; 消息框按 OK/Yes 关闭并记下文本
+        // 按 Program 的做法建主窗口(新的程序文件夹); 消息框按 OK/Yes 关闭并记下文本
         private void Run(Action<mainForm> body, bool charAndCode = false, bool content = false)
         {
-            Exception err = null;
-            Thread t = new Thread(() =>
+            TestUi.Run(f =>
             {
-                mainForm f = null;
                 System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 100 };
                 boxTimer.Tick += delegate
                 {
@@ -98,67 +97,12 @@ namespace LedControlSystem.Tests
                     }
                 };
                 boxTimer.Start();
-                LedPanel p = null;
-                LedPortType type = LedPortType.SerialPort;
-                IPAddress ip = null, userIP = null;
-                string port = null;
-                int baud = 0;
-                LedSubarea added = null;
-                try
-                {
-                    f = new mainForm();
-                    f.CharAndCode = charAndCode;
-                    f.Show();
-                    p = f.ledsys.Panel;
-                    type = p.PortType; ip = p.IP; userIP = p.UserIP; port = p.PortName; baud = p.PortBaudRate;
-                    // 发送要有内容: 当前节目没有分区时用工具栏加一个字幕分区, 结束时删掉
-                    if (content && p.Item.SubareaList.Count == 0)
-                    {
-                        Click(f, "AddMarqueeToolStripButton");
-                        added = p.Item.Subarea;
-                    }
-                    boxes.Clear();
-                    body(f);
-                }
-                catch (Exception ex) { err = ex; }
-                finally
-                {
-                    if (added != null) f.DeleteSubarea(added);
-                    if (p != null)
-                    {
-                        p.PortType = type; p.IP = ip; p.UserIP = userIP; p.PortName = port; p.PortBaudRate = p.UserBaudrate = baud;
-                    }
-                    boxTimer.Stop();
-                    if (f != null) f.Dispose();
-                }
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(150000), "timeout");
-            if (err != null) throw new Exception(err.ToString());
-        }
-
-        // 下一个弹出的窗口(类型 T)交给 answer
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form w in Application.OpenForms)
-                    if (w is T && w.Visible) { timer.Stop(); answer((T)w); return; }
-            };
-            timer.Start();
-        }
-
-        private static T Find<T>(Form w, string name) where T : Control
-        {
-            return (T)w.Controls.Find(name, true)[0];
-        }
-
-        private static void Click(mainForm f, string item)
-        {
-            ((ToolStripItem)typeof(mainForm).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f)).PerformClick();
+                // 发送要有内容: 用工具栏加一个字幕分区
+                if (content && f.ledsys.Panel.Item.SubareaList.Count == 0) Click(f, "AddMarqueeToolStripButton");
+                boxes.Clear();
+                try { body(f); }
+                finally { boxTimer.Stop(); }
+            }, f => f.CharAndCode = charAndCode);
         }
 
         private static void Key(mainForm f, Keys keys)

@@ -22,7 +22,7 @@ namespace LedControlSystem.Tests
             LedInformation.LedEdgesFile = root + "\\Edges.eds";
         }
 
-        public static void Run(Action<mainForm> body)
+        public static void Run(Action<mainForm> body, Action<mainForm> beforeShow = null)
         {
             string folder = LedInformation.LedFolder;
             string root = Path.Combine(Path.GetTempPath(), "led" + Guid.NewGuid().ToString("N"));
@@ -35,6 +35,7 @@ namespace LedControlSystem.Tests
                 try
                 {
                     f = new mainForm();
+                    if (beforeShow != null) beforeShow(f);
                     f.Show();//Load 载入工程, 开始窗口自己关闭
                     body(f);
                 }
@@ -55,13 +56,13 @@ namespace LedControlSystem.Tests
             if (err != null) throw new Exception(err.ToString());
         }
 
-        // 下一个弹出的窗口(类型 T)交给 answer
+        // 下一个弹出的窗口(类型 T; 只说 Form 时是模式窗口)交给 answer
         public static void Answer<T>(Action<T> answer) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                T w = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal && !(x is startForm));
+                T w = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !(x is startForm) && (typeof(T) != typeof(Form) || x.Modal));
                 if (w != null) { timer.Stop(); answer(w); }
             };
             timer.Start();
