@@ -112,7 +112,7 @@ namespace LedControlSystem
             ToolStripComboBox tscb = sender as ToolStripComboBox;
             marquee.FName = tscb.SelectedItem.ToString();
 
-            RichTextBox rtb = new RichTextBox();
+            PrintableRtf rtb = new PrintableRtf();
             string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
             // The stored file is loaded before the text is replaced; setting Text afterwards drops
             // any per-character formatting, so the whole text always ends up with one font, colour
@@ -151,7 +151,7 @@ namespace LedControlSystem
                 marquee.FSize = Convert.ToSingle(tscb.SelectedItem.ToString());
                 ledsys.Panel.Item.Subarea.Content.Marquee.FSize = marquee.FSize;
 
-                RichTextBox rtb = new RichTextBox();
+                PrintableRtf rtb = new PrintableRtf();
                 string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
                 rtb.LoadFile(path);
@@ -203,7 +203,7 @@ namespace LedControlSystem
 
                 ledsys.Panel.Item.Subarea.Content.Marquee.FSize = marquee.FSize;
 
-                RichTextBox rtb = new RichTextBox();
+                PrintableRtf rtb = new PrintableRtf();
                 string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
                 rtb.LoadFile(path);
@@ -246,7 +246,7 @@ namespace LedControlSystem
                     break;
             }
 
-            RichTextBox rtb = new RichTextBox();
+            PrintableRtf rtb = new PrintableRtf();
             string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
             rtb.LoadFile(path);
@@ -277,7 +277,7 @@ namespace LedControlSystem
             else
                 marquee.FStyle |= FontStyle.Bold;
 
-            RichTextBox rtb = new RichTextBox();
+            PrintableRtf rtb = new PrintableRtf();
             string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
             rtb.LoadFile(path);
@@ -306,7 +306,7 @@ namespace LedControlSystem
             else
                 marquee.FStyle |= FontStyle.Italic;
 
-            RichTextBox rtb = new RichTextBox();
+            PrintableRtf rtb = new PrintableRtf();
             string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
             rtb.LoadFile(path);
@@ -336,7 +336,7 @@ namespace LedControlSystem
                 marquee.FStyle |= FontStyle.Underline;
             
 
-            RichTextBox rtb = new RichTextBox();
+            PrintableRtf rtb = new PrintableRtf();
             string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
 
             rtb.LoadFile(path);
@@ -520,7 +520,7 @@ namespace LedControlSystem
         {
             try
             {
-                RichTextBox rtb = new RichTextBox();
+                PrintableRtf rtb = new PrintableRtf();
                 string path = ledsys.Panel.Dir + "\\" + ledsys.Panel.Item.Subarea.Content.Marquee.FileName;
                 rtb.Text = MarqueeTextBox.Text;
 

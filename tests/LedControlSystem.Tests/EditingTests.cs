@@ -236,5 +236,30 @@ namespace LedControlSystem.Tests
             });
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void MarqueeTextAndBoldReachTheFileAndThePreview()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                TextBox box = Get<TextBox>(f, "MarqueeTextBox");
+                box.Text = "欢迎光临 Welcome";
+                Call(f, "MarqueeTextBox1_KeyUp", box, new KeyEventArgs(Keys.M));
+                Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
+                Click(f, "MarqueeBoldButton");
+                RichTextBox r = new RichTextBox();
+                r.LoadFile(sub.Dir + "\\" + sub.Content.Marquee.FileName);
+                Assert.Equal("欢迎光临 Welcome", r.Text.TrimEnd());
+                Assert.True(r.SelectionFont.Bold, "bold");
+                IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt");
+                Assert.Equal(sub.DisArea.Height, pages[0].Height);
+                bool ink = false;
+                for (int x = 0; x < pages[0].Width; x++)
+                    for (int y = 0; y < pages[0].Height; y++)
+                        ink |= pages[0].GetPixel(x, y).ToArgb() != Color.Black.ToArgb();
+                Assert.True(ink);
+            });
+        }
     }
 }

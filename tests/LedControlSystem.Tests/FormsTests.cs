@@ -11,17 +11,13 @@ using LedControl;
 using LedControlDisplay;
 using LedPublic;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
     // 主窗口打开的次级窗体: 按程序的做法从按钮打开, 在模态窗体里操作后关闭
     public class FormsTests
     {
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-        }
-
         private static void RunSta(Action a)
         {
             Exception err = null;
@@ -33,32 +29,14 @@ namespace LedControlSystem.Tests
             if (err != null) throw new Exception(err.ToString());
         }
 
-        // 主窗口用新的程序文件夹(启动时建新工程), 加一个图文分区后交给 body
+        // 主窗口(新的程序文件夹)加一个图文分区后交给 body
         private static void RunMain(Action<mainForm, LedSubarea> body)
         {
-            string root = Path.Combine(Path.GetTempPath(), "forms" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
-            LedInformation.LedFolder = root;
-            LedInformation.LedDataFolder = root + "\\Data";
-            LedInformation.LedTempFolder = root + "\\Temp";
-            LedInformation.LedConfigurFile = root + "\\Configuration.ini";
-            LedInformation.LedCustomEdgesFile = root + "\\CustomEdges.eds";
-            LedInformation.LedEdgesFile = root + "\\Edges.eds";
-            try
+            Run(f =>
             {
-                RunSta(() =>
-                {
-                    mainForm f = new mainForm();
-                    try
-                    {
-                        f.Show();
-                        Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
-                        body(f, f.ledsys.Panel.Item.Subarea);
-                    }
-                    finally { f.Dispose(); }
-                });
-            }
-            finally { Directory.Delete(root, true); }
+                Get<ToolStripItem>(f, "AddPicTxtToolStripButton").PerformClick();
+                body(f, f.ledsys.Panel.Item.Subarea);
+            });
         }
 
         // 模态窗体打开后, 每 300 ms 对它做一步, 做完最后一步关闭它
