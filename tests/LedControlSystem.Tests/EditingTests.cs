@@ -261,5 +261,47 @@ namespace LedControlSystem.Tests
                 Assert.True(ink);
             });
         }
+
+        [Fact]
+        public void ScreenMenuAddsAndDeletesAScreen()
+        {
+            Run(f =>
+            {
+                int n = f.ledsys.PanelList.Count;
+                Click(f, "AddLedPanelToolStripMenuItem");
+                LedPanel added = f.ledsys.PanelList[n];
+                Assert.Equal(1, added.ItemList.Count);
+                Assert.True(Directory.Exists(added.Dir));
+                TreeView tree = Get<TreeView>(f, "treeView1");
+                foreach (TreeNode node in tree.Nodes) if (node.Tag == added) tree.SelectedNode = node;
+                Click(f, "DeleteLedPanelToolStripMenuItem1");
+                Assert.Equal(n, f.ledsys.PanelList.Count);
+            });
+        }
+
+        [Fact]
+        public void ProgrammeLockPlayModeAndWeekSchedule()
+        {
+            Run(f =>
+            {
+                LedPanel p = f.ledsys.Panel;
+                Button lockButton = Get<Button>(f, "ItemLockedButton");
+                lockButton.PerformClick();
+                Assert.Equal(LedPlayItemMode.Lockup, p.PlayItemMode);
+                Assert.Equal(p.Item.Index, p.LockupItemIndex);
+                lockButton.PerformClick();//再点同一节目即解锁, 回到按次数播放
+                Assert.Equal(LedPlayItemMode.PlayNum, p.PlayItemMode);
+                Get<RadioButton>(f, "FixedPlayButton").PerformClick();
+                Assert.Equal(LedPlayItemMode.FixedTime, p.PlayItemMode);
+                Get<RadioButton>(f, "TimerPlayButton").PerformClick();
+                Get<RadioButton>(f, "ItemWeekButton").PerformClick();
+                CheckBox sunday = Get<CheckBox>(f, "ItemWeekBox7");
+                sunday.Checked = true;
+                Call(f, "ItemWeekBox7_Click", sunday, EventArgs.Empty);
+                Assert.Equal(LedPlayItemMode.Schedule, p.PlayItemMode);
+                Assert.Equal(LedItemTimerMode.Week, p.Item.PlayTimer.Mode);
+                Assert.Equal(LedTimerWeekType.WEEK1, p.Item.PlayTimer.Week & LedTimerWeekType.WEEK1);
+            });
+        }
     }
 }
