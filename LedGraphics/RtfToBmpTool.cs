@@ -170,13 +170,11 @@ namespace LedGraphics
             string text = rtb.Text;
             List<Line> lines = new List<Line>();
             Line line = null;
-            Font f = null;
             Dictionary<string, float> widths = new Dictionary<string, float>();
             for (int i = 0; i <= text.Length; i++)
             {
                 rtb.Select(i, i < text.Length ? 1 : 0);
-                Font sf = rtb.SelectionFont ?? rtb.Font;
-                if (!sf.Equals(f)) f = sf;
+                Font f = rtb.SelectionFont ?? rtb.Font;
                 if (line == null)
                 {
                     line = new Line();

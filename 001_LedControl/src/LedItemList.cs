@@ -38,11 +38,6 @@ namespace LedControl
                 else
                     return null;
             }
-            set
-            {
-                value.Index = index;
-                list[index] = value;
-            }
         }
 
         public int Count

@@ -28,7 +28,9 @@ namespace LedDevice
         //板卡参数, 与ReadData应答/WriteParameter同一格式
         static byte[] par = new byte[LedFrame.ParamSize];
         static int version = 300;
-        static byte[] timer = new byte[8], luminance = new byte[0], clock = new byte[7];
+        static byte[] timer = new byte[8], luminance = new byte[0];
+        //板卡时钟与本机时间之差, 校时设定, 之后照常走
+        static TimeSpan clock;
         static bool power = true;
         static Dictionary<int, byte[]> blocks = new Dictionary<int, byte[]>();
 
@@ -136,10 +138,11 @@ namespace LedDevice
                         luminance = p;
                         break;
                     case LedCmdType.Send_AdjustTime:
-                        clock = p;
+                        clock = new DateTime(2000 + p[6], p[4], p[3], p[2], p[1], p[0]) - DateTime.Now;
                         break;
                     case LedCmdType.ReadTime:
-                        r = clock;
+                        DateTime t = DateTime.Now + clock;
+                        r = new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.Day, (byte)t.Month, (byte)t.DayOfWeek, (byte)(t.Year % 100) };
                         break;
                     case LedCmdType.readInfo:
                         r = new byte[] { (byte)(power ? 1 : 0), timer[0], luminance.Length > 1 ? luminance[1] : (byte)15 };
