@@ -562,7 +562,7 @@ namespace LedControlSystem
 					MarqueeColorComboBox.Enabled = true;
 				else  MarqueeColorComboBox.Enabled = false;
 				
-				MarqueeTextBox.Text= hideRtb.Text;
+				MarqueeTextBox.Text= hideRtb.Text.TrimEnd('\n');
 				// A vertical offset larger than half the height is reset to zero.
 				if (Math.Abs(subarea.VerticalOffset) > subarea.Height / 2) subarea.VerticalOffset = 0;
 				pageSum.Text = subarea.Content.PageCount.ToString()+LedResM.GetString("Page");

@@ -170,7 +170,7 @@ namespace LedControlSystem
             }
             try
             {
-                if ((this.ActiveControl) is ComboBox )
+                if ((this.ActiveControl) is ComboBox || this.ActiveControl is NumericUpDown)
                 {
                     return;
                 }

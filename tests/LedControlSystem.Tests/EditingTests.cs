@@ -303,5 +303,39 @@ namespace LedControlSystem.Tests
                 Assert.Equal(LedTimerWeekType.WEEK1, p.Item.PlayTimer.Week & LedTimerWeekType.WEEK1);
             });
         }
+
+        [Fact]
+        public void ArrowKeyInTheWidthBoxStepsTheWidthOnly()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                string shown = null;
+                Answer<Form>(m => { shown = m.Text; m.Close(); });
+                f.Activate();
+                NumericUpDown w = Get<NumericUpDown>(f, "SubareaWTextBox");
+                w.Focus();
+                Call(f, "mainForm_KeyDown", f, new KeyEventArgs(Keys.Down));//窗体先看到按键(KeyPreview)
+                w.DownButton();
+                Assert.Null(shown);
+                Assert.Equal(0, sub.Y);
+                Assert.Equal(127, sub.Width);
+            });
+        }
+
+        [Fact]
+        public void ReselectedMarqueeKeepsItsTextOnOneLine()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                TextBox box = Get<TextBox>(f, "MarqueeTextBox");
+                Assert.Equal("", box.Text);
+                box.Text = "Hello";
+                Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
+                f.DisplayLedSubarea(sub, null, LedDisplayType.Attribute);
+                Assert.Equal("Hello", box.Text);
+            });
+        }
     }
 }
