@@ -38,12 +38,7 @@ namespace LedControlSystem
             CloseButton = new Button { Name = "CloseButton", Location = new Point(257, 146), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { label1, CharTextBox, StateLabel, SendButton, CloseButton });
             CancelButton = CloseButton;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(344, 180);
-            DialogHelper.ApplyTexts(this);
+            DialogHelper.Frame(this, new Size(344, 180));
             SendButton.Click += new EventHandler(SendButton_Click);
         }
 

@@ -36,12 +36,7 @@ namespace LedControlSystem
             CloseButton = new Button { Name = "CloseButton", Location = new Point(190, 84), Size = new Size(90, 25), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { label1, AddrUpDown, AddrButton, ParameterButton, CloseButton });
             CancelButton = CloseButton;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(292, 120);
-            DialogHelper.ApplyTexts(this);
+            DialogHelper.Frame(this, new Size(292, 120));
             AddrButton.Click += new EventHandler(AddrButton_Click);
             ParameterButton.Click += new EventHandler(ParameterButton_Click);
         }

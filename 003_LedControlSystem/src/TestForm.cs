@@ -33,12 +33,7 @@ namespace LedControlSystem
             Controls.AddRange(new Control[] { label1, CmdBox, SendButton, CloseButton });
             AcceptButton = SendButton;
             CancelButton = CloseButton;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(280, 107);
-            DialogHelper.ApplyTexts(this);
+            DialogHelper.Frame(this, new Size(280, 107));
             SendButton.Click += new EventHandler(SendButton_Click);
         }
 

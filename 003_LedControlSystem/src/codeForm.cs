@@ -71,15 +71,21 @@ namespace LedControlSystem
             f.Controls.Add(cancel);
             f.AcceptButton = ok;
             f.CancelButton = cancel;
-            f.FormBorderStyle = FormBorderStyle.FixedDialog;
-            f.MaximizeBox = false;
-            f.MinimizeBox = false;
             f.ShowInTaskbar = false;
-            f.StartPosition = FormStartPosition.CenterParent;
-            f.ClientSize = client;
             ComponentResourceManager common = new ComponentResourceManager(typeof(codeForm));
             common.ApplyResources(ok, "OkButton");
             common.ApplyResources(cancel, "CancelBtn");
+            Frame(f, client);
+        }
+
+        //固定边框、居中于主窗口, 再按当前界面语言取文本
+        public static void Frame(Form f, Size client)
+        {
+            f.FormBorderStyle = FormBorderStyle.FixedDialog;
+            f.MaximizeBox = false;
+            f.MinimizeBox = false;
+            f.StartPosition = FormStartPosition.CenterParent;
+            f.ClientSize = client;
             ApplyTexts(f);
         }
 
