@@ -39,7 +39,16 @@ namespace LedGraphics
         {
             using (RichTextBox rtb = new RichTextBox())
             {
-                try { rtb.LoadFile(rtfPath, RichTextBoxStreamType.RichText); }
+                try
+                {
+                    rtb.LoadFile(rtfPath, RichTextBoxStreamType.RichText);
+                    //Mono 写 RTF 时最后一段也带 \par, 读回多出一个空段(多一个空页)
+                    if (rtb.Text.EndsWith("\n"))
+                    {
+                        rtb.Select(rtb.TextLength - 1, 1);
+                        rtb.SelectedText = "";
+                    }
+                }
                 catch (ArgumentException) { rtb.LoadFile(rtfPath, RichTextBoxStreamType.PlainText); }
                 return ToBmp(rtb, set);
             }

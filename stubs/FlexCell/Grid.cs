@@ -249,6 +249,9 @@ namespace FlexCell
         public Grid()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+            // Not a container: Mono hands a focused container's focus on to its last active child,
+            // the hidden cell editor, and typing into a cell after the first edit went nowhere
+            SetStyle(ControlStyles.ContainerControl, false);
             AutoScroll = true;
             Build(10, 5);
             selection = new Range(this, 1, 1, 1, 1);
@@ -535,6 +538,12 @@ namespace FlexCell
         {
             base.OnKeyPress(e);
             if (!char.IsControl(e.KeyChar)) BeginEdit(e.KeyChar.ToString());
+        }
+
+        // Typed characters are the cell's, not the form's menu mnemonics (Mono opens 属性(C) on a plain C)
+        protected override bool IsInputChar(char charCode)
+        {
+            return true;
         }
 
         protected override bool IsInputKey(Keys keyData)
