@@ -54,6 +54,18 @@ namespace LedControl
             set { exitSpeed = value; DataChangeEvent(); }
         }
 
+        //跑马灯的拉伸和垂直偏移存在跑马灯对象中，预览按它生成位图
+        public override short Stretch
+        {
+            get { return Marquee != null ? Marquee.Stretch : base.Stretch; }
+            set { if (Marquee != null) Marquee.Stretch = value; else base.Stretch = value; }
+        }
+        public override short OffsetY
+        {
+            get { return Marquee != null ? Marquee.OffsetY : base.OffsetY; }
+            set { if (Marquee != null) Marquee.OffsetY = value; else base.OffsetY = value; }
+        }
+
         /// <summary>
         /// 内容构造，path为完整路径；文本类型时创建空RTF文件，跑马灯自行选取空闲的文件名
         /// </summary>

@@ -34,7 +34,7 @@ namespace LedControl
 
         //拉伸
         private short stretch;
-        public short Stretch
+        public virtual short Stretch
         {
             get { return stretch; }
             set
@@ -46,7 +46,7 @@ namespace LedControl
 
         //垂直偏移
         private short offsetY;
-        public short OffsetY
+        public virtual short OffsetY
         {
             get { return offsetY; }
             set

@@ -54,15 +54,26 @@ namespace LedControl
         private short y;
         private short width;
         private short height;
+        //位置不能移出节目区（方向键移到边上就停住）
         public short X
         {
             get { return x; }
-            set { x = value; DataChangeEvent(); }
+            set
+            {
+                if (Parent != null && Parent.Parent != null && (value < Parent.ItemArea.Left || value + width > Parent.ItemArea.Right)) return;
+                x = value;
+                DataChangeEvent();
+            }
         }
         public short Y
         {
             get { return y; }
-            set { y = value; DataChangeEvent(); }
+            set
+            {
+                if (Parent != null && Parent.Parent != null && (value < Parent.ItemArea.Top || value + height > Parent.ItemArea.Bottom)) return;
+                y = value;
+                DataChangeEvent();
+            }
         }
         public short Width
         {

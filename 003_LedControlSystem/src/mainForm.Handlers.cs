@@ -313,10 +313,11 @@ namespace LedControlSystem
                 int z = ledsys.Panel.Zoon;
                 Rectangle r = DisPanelMain.RectangleToClient(SubBackRect);
                 LedSubarea sub = (LedSubarea)((Control)sender).Tag;
-                sub.X = (short)((r.X - LedSysDisplay.DisPanelMainBorder) / z);
-                sub.Y = (short)((r.Y - LedSysDisplay.DisPanelMainBorder) / z);
+                //先改大小再改位置：位置按新大小检查不出节目区
                 sub.Width = (short)Math.Max(MinWidth, r.Width / z);
                 sub.Height = (short)Math.Max(MinHeight, r.Height / z);
+                sub.X = (short)((r.X - LedSysDisplay.DisPanelMainBorder) / z);
+                sub.Y = (short)((r.Y - LedSysDisplay.DisPanelMainBorder) / z);
                 DisplayLedSubarea(sub, LedSysSubDis, LedDisplayType.Attribute | LedDisplayType.Draw);
             }
             MMZ = MouseMoveZoom_Type.nul;

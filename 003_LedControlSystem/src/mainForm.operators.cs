@@ -453,6 +453,9 @@ namespace LedControlSystem {
                 LedSysSubDis = LedSysSubDisList[ledsys.Panel.Item.Subarea.Index];
                 lt = LedDisplayType.DisPanel | LedDisplayType.Properties | LedDisplayType.Edges;
                 DisplayLedSubarea(ledsys.Panel.Item.Subarea, LedSysSubDis, lt);
+                // The rebuilt tree has lost the deleted node's selection; the toolbar's Delete
+                // acts on the selected node, so the new current sub-area is selected.
+                SelectSubareaNode(ledsys.Panel.Item.Subarea);
             }
         }
 
