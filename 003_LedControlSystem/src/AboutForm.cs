@@ -33,6 +33,7 @@ namespace LedControlSystem
             OkButton.DialogResult = DialogResult.OK;
             OkButton.Location = CancelBtn.Location;
             CancelBtn.Visible = false;
+            CancelButton = OkButton;
         }
     }
 }

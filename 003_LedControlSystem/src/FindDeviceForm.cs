@@ -144,9 +144,9 @@ namespace LedControlSystem
 			
 			
 			
-			// A first character that takes two bytes in the system default encoding is taken to
-			// mean Chinese captions.
-			if(System.Text.Encoding.Default.GetByteCount(StopFindButton.Text[0].ToString())==2)
+			// A first character that takes two bytes in the Chinese code page (936, the system default
+			// encoding on Chinese Windows; Mono's default is UTF-8) is taken to mean Chinese captions.
+			if(System.Text.Encoding.GetEncoding(936).GetByteCount(StopFindButton.Text[0].ToString())==2)
 				StopFindButton.Text = "停止";
 			else
 			{
@@ -162,7 +162,7 @@ namespace LedControlSystem
 			FindFlag =false;
 			FindLed.StopFind();
 			
-			if(System.Text.Encoding.Default.GetByteCount(StopFindButton.Text[0].ToString())==2)
+			if(System.Text.Encoding.GetEncoding(936).GetByteCount(StopFindButton.Text[0].ToString())==2)
 				StopFindButton.Text="开始";
 			else
 			{

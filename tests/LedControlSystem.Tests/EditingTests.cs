@@ -324,6 +324,42 @@ namespace LedControlSystem.Tests
         }
 
         [Fact]
+        public void ArrowKeysMoveTheSubareaButNotPastTheProgrammeEdge()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                string shown = null;
+                Answer<Form>(m => { shown = m.Text; m.Close(); });
+                f.Activate();
+                NumericUpDown w = Get<NumericUpDown>(f, "SubareaWTextBox");
+                w.Focus();
+                w.DownButton();
+                Get<TreeView>(f, "treeView1").Focus();
+                foreach (Keys k in new[] { Keys.Down, Keys.Right, Keys.Right })
+                    Call(f, "mainForm_KeyDown", f, new KeyEventArgs(k));
+                Application.DoEvents();
+                Assert.Null(shown);
+                Assert.Equal(0, sub.Y);
+                Assert.Equal(1, sub.X);
+                Assert.Equal(sub.Parent.ItemArea.Right, sub.X + sub.Width);
+            });
+        }
+
+        [Fact]
+        public void OffsetButtonsMoveTheMarqueeThePreviewDraws()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                Click(f, "DownAdjustButton");
+                Click(f, "DownAdjustButton");
+                Assert.Equal(2, sub.Content.Marquee.OffsetY);
+                Assert.Equal("+002", Get<ToolStripLabel>(f, "AdjustLabel").Text);
+            });
+        }
+
+        [Fact]
         public void ReselectedMarqueeKeepsItsTextOnOneLine()
         {
             Run(f =>

@@ -69,7 +69,12 @@ namespace LedControlSystem.Tests
             RunMain((f, sub) =>
             {
                 int n = sub.ContentList.Count;
-                WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC");
+                WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC", tf =>
+                {
+                    Get<RichTextBox>(tf, "rtf").SelectAll();//只改格式也要存下(Mono 不为它发 TextChanged)
+                    Call(tf, "toolStripButtonMiddle_Click", null, EventArgs.Empty);
+                    Call(tf, "toolStripButtonBold_Click", null, EventArgs.Empty);
+                }, tf => { });
                 Get<Button>(f, "AddPicOrTxtButton").PerformClick();
 
                 Assert.Equal(n + 1, sub.ContentList.Count);
@@ -77,10 +82,13 @@ namespace LedControlSystem.Tests
                 // 汉字以 RTF 的 \uN? 存下, 读回来仍是原文
                 string file = sub.Dir + "\\" + sub.Content.FileName;
                 Assert.Contains("\\u27979?", File.ReadAllText(file));
+                Assert.Contains("\\qc", File.ReadAllText(file));
+                Assert.Contains("\\b", File.ReadAllText(file));
                 RichTextBox r = new RichTextBox();
                 r.LoadFile(file);
                 Assert.StartsWith("测试ABC", r.Text);
                 IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.FileName + ".lt");
+                Assert.Single(pages);//一行字一页, 没有多出的空段
                 Assert.Equal(pages.Count, sub.Content.PageCount);
                 Assert.Equal(sub.DisArea.Size, pages[0].Size);
                 Assert.True(HasColor(pages));
