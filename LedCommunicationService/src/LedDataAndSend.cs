@@ -93,7 +93,8 @@ namespace LedCommunicationService
                     port.DiscardInBuffer();
                     port.Write(frame, 0, frame.Length);
                     byte[] reply = ReadReply(port, protocol.WaitList[i], ss);
-                    if (reply == null || (MyVerify == LedVerifyType.Item && !(LedProtocol.ReceiveDataCheck(reply, cmd) && reply[1] == frame[1])))
+                    // The board answers from its own address, which SetAddr has just changed.
+                    if (reply == null || (MyVerify == LedVerifyType.Item && !(LedProtocol.ReceiveDataCheck(reply, cmd) && (reply[1] == frame[1] || cmd == LedCmdType.SetAddr))))
                     {
                         ss.Message = LP.ResM.GetString("Communicationisnotstable") + " (" + cmd.ToString() + ")";
                         ss.State = PortStateType.COMDisable;

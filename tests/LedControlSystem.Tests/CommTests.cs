@@ -23,7 +23,6 @@ namespace LedControlSystem.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "comm" + Guid.NewGuid().ToString("N"));
         private readonly string tty;
-        private readonly List<string> lt = new List<string>();
         private Process dev;
 
         public CommTests()
@@ -40,7 +39,6 @@ namespace LedControlSystem.Tests
                 dev.Kill();
                 dev.WaitForExit();
             }
-            foreach (string f in lt) File.Delete(f);
             Directory.Delete(dir, true);
         }
 
@@ -71,28 +69,25 @@ namespace LedControlSystem.Tests
             return File.ReadAllLines(Path.Combine(DevDir, "frames.log"));
         }
 
-        // 两个节目各一个分区一个内容, 页图按预览的做法存为 LedTempFolder\<FileName>.lt
-        private LedPanel ContentPanel()
+        // 两个节目各一个分区, 各放一张图片(显示屏目录里的 .bmp), 发送时按预览的做法生成页
+        private LedPanel ContentPanel(string folder = null)
         {
             LedPanel p = new LedPanel(128, 64);
             p.BaseColor = new LedBaseColorFrame(2);
+            p.Dir = folder ?? dir;
             for (int i = 0; i < 2; i++)
             {
                 LedItem item = new LedItem("item" + i);
                 p.ItemList.Add(item);
                 LedSubarea sub = new LedSubarea("s" + i, LedContentType.PicOrTxt, new Rectangle(0, 0, 128, 64));
                 item.SubareaList.Add(sub);
-                LedContent con = new LedContent(LedContentType.GifOrBmp, dir + "\\" + Path.GetFileName(dir) + i + ".bmp");
-                sub.ContentList.Add(con);
-                List<Bitmap> pages = new List<Bitmap>();
-                foreach (Color c in new[] { Color.Red, Color.Yellow })
+                string file = Path.Combine(p.Dir, i + ".bmp");
+                using (Bitmap b = new Bitmap(32, 16))
                 {
-                    Bitmap b = new Bitmap(128, 64);
-                    using (Graphics g = Graphics.FromImage(b)) g.Clear(c);
-                    pages.Add(b);
+                    using (Graphics g = Graphics.FromImage(b)) g.Clear(i == 0 && folder == null ? Color.Red : Color.Yellow);
+                    b.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
-                lt.Add(LedInformation.LedTempFolder + "\\" + con.FileName + ".lt");
-                LP.SaveObject(pages, lt[i]);
+                sub.ContentList.Add(new LedContent(LedContentType.GifOrBmp, file));
             }
             return p;
         }
@@ -152,6 +147,17 @@ namespace LedControlSystem.Tests
             Assert.Equal(pr.CrcPayload, Payload(reply));
             Assert.Equal(pr.GetPanelData(), File.ReadAllBytes(Path.Combine(DevDir, "panel.bin")));
             Assert.Equal(pr.BlockCount, Log().Count(l => l.StartsWith("udp SendBlock") && l.EndsWith(" ok")));
+        }
+
+        [Fact]
+        public void EachScreenSendsThePicturesInItsOwnFolder()
+        {
+            //两块屏的内容文件同名, 各在自己的目录里
+            string other = Directory.CreateDirectory(Path.Combine(dir, "2")).FullName;
+            byte[] first = new LedProtocol(ContentPanel(), new[] { LedCmdType.SendBlock }, new LedEdgesList(), new LedGenerateState()).GetPanelData();
+            byte[] second = new LedProtocol(ContentPanel(other), new[] { LedCmdType.SendBlock }, new LedEdgesList(), new LedGenerateState()).GetPanelData();
+            Assert.Equal(first.Length, second.Length);
+            Assert.NotEqual(first, second);
         }
 
         [Fact]

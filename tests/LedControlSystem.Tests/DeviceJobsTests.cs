@@ -190,10 +190,8 @@ namespace LedControlSystem.Tests
                 SetPort(f, false);
                 StartDevice(f.ledsys.Panel, true);
                 LedContent con = f.ledsys.Panel.Item.Subarea.Content;
-                string lt = LedInformation.LedTempFolder + "\\" + (con.Marquee != null ? con.Marquee.FileName : con.FileName) + ".lt";
-                File.WriteAllBytes(lt, new byte[] { 1, 2, 3 });
+                File.Delete(f.ledsys.Panel.Dir + "\\" + con.Marquee.FileName);//页由内容文件生成, 文件没了
                 Click(f, "SendToolStripButton");
-                File.Delete(lt);
                 Assert.Contains(f.LedResM.GetString("Communicationfailure"), Failures(f));
                 Assert.False(Got("tty", LedCmdType.SendBlock));
             }, content: true);
