@@ -211,7 +211,7 @@ namespace LedControlSystem.Tests
         [Fact]
         public void SetAddrChangesTheBoardAddress()
         {
-            StartDevice(false);
+            StartDevice(true);
             LedPanel p = new LedPanel(64, 32);
             p.UserIP = IPAddress.Loopback;
             p.Addr = 9;
@@ -226,6 +226,10 @@ namespace LedControlSystem.Tests
             pr = new LedProtocol(p, new[] { LedCmdType.ReadData }, new LedEdgesList(), new LedGenerateState());
             pr.GetDataList();
             Assert.Equal(9, LedProtocol.ByteToLedPanel(Exchange(enet, pr.DataList[0])).Addr);
+            //串口: 板卡从新地址应答
+            p.Addr = 5;
+            SendStateInfo st = SendSerial(p, LedVerifyType.Item, LedCmdType.SetAddr).DataState.SendState;
+            Assert.True((st.State & LedComResult.SendFinish) == LedComResult.SendFinish, st.Message);
         }
 
         [Fact]
