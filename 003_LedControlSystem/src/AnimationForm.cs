@@ -48,7 +48,14 @@ namespace LedControlSystem
         {
             if (AnimationTextBox.TextLength == 0) return;
             FrameTimer.Stop();
-            gif = GifEdit.Call(AnimationTextBox.Rtf, new Size(0, 0), GifType.Reverse, true);
+            //Mono 的 Rtf 不写与控件本身相同的字体、颜色，GifEdit 读回就成了默认的黑字：像 AnimationButton_Click 那样设到文字上
+            PrintableRtf r = new PrintableRtf();
+            r.Text = AnimationTextBox.Text;
+            r.SelectAll();
+            r.SelectionFont = AnimationTextBox.Font;
+            r.SelectionColor = AnimationTextBox.ForeColor;
+            gif = GifEdit.Call(r.Rtf, new Size(0, 0), GifType.Reverse, true);
+            r.Dispose();
             frame = 0;
             AnimationPictureBox.Image = gif.Frames.Count > 0 ? gif.Frames[0] : null;
             if (gif.Frames.Count > 1) FrameTimer.Start();

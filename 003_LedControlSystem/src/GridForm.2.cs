@@ -917,8 +917,8 @@ namespace LedControlSystem
         }
 
         /// <summary>
-        /// This context menu delete has no guard. Unlike the main menu delete, it does not clear
-        /// the cells first or keep the last row.
+        /// This context menu delete has no guard. Like the main menu delete, it does not clear
+        /// the cells first or keep the last row; only the unwired mnuDeleteRow does.
         /// </summary>
         private void 删除行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -996,8 +996,8 @@ namespace LedControlSystem
 
         private void 全部框线ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Unlike the main menu's "all borders" item, this one does not set the border colour
-            // again first.
+            // Like the main menu's "all borders" item, this one does not set the border colour
+            // again first; only the unwired mnuBorder_All_Click does.
             this.grid1.Selection.set_Borders(FlexCell.EdgeEnum.All, FlexCell.LineStyleEnum.Thin);
         }
 

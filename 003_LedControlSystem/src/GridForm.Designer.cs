@@ -1327,6 +1327,7 @@ namespace LedControlSystem
             this.清除内容ToolStripMenuItem1.BackgroundImage = null;
             this.清除内容ToolStripMenuItem1.Name = "清除内容ToolStripMenuItem1";
             this.清除内容ToolStripMenuItem1.ShortcutKeyDisplayString = null;
+            this.清除内容ToolStripMenuItem1.Click += new System.EventHandler(this.清除内容ToolStripMenuItem_Click);
             // 
             // 清除格式ToolStripMenuItem2
             // 
@@ -1336,6 +1337,7 @@ namespace LedControlSystem
             this.清除格式ToolStripMenuItem2.BackgroundImage = null;
             this.清除格式ToolStripMenuItem2.Name = "清除格式ToolStripMenuItem2";
             this.清除格式ToolStripMenuItem2.ShortcutKeyDisplayString = null;
+            this.清除格式ToolStripMenuItem2.Click += new System.EventHandler(this.清除格式ToolStripMenuItem_Click);
             // 
             // 清除全部ToolStripMenuItem
             // 
@@ -1345,6 +1347,7 @@ namespace LedControlSystem
             this.清除全部ToolStripMenuItem.BackgroundImage = null;
             this.清除全部ToolStripMenuItem.Name = "清除全部ToolStripMenuItem";
             this.清除全部ToolStripMenuItem.ShortcutKeyDisplayString = null;
+            this.清除全部ToolStripMenuItem.Click += new System.EventHandler(this.清除格式ToolStripMenuItem1_Click);
             // 
             // toolStripSeparator14
             // 
@@ -2136,6 +2139,7 @@ namespace LedControlSystem
             this.取消自动换行ToolStripMenuItem1.BackgroundImage = null;
             this.取消自动换行ToolStripMenuItem1.Name = "取消自动换行ToolStripMenuItem1";
             this.取消自动换行ToolStripMenuItem1.ShortcutKeyDisplayString = null;
+            this.取消自动换行ToolStripMenuItem1.Click += new System.EventHandler(this.取消自动换行ToolStripMenuItem_Click);
             // 
             // toolStripSeparator16
             // 
@@ -2152,6 +2156,7 @@ namespace LedControlSystem
             this.设置单元格只读ToolStripMenuItem1.BackgroundImage = null;
             this.设置单元格只读ToolStripMenuItem1.Name = "设置单元格只读ToolStripMenuItem1";
             this.设置单元格只读ToolStripMenuItem1.ShortcutKeyDisplayString = null;
+            this.设置单元格只读ToolStripMenuItem1.Click += new System.EventHandler(this.设置单元格只读ToolStripMenuItem_Click);
             // 
             // 取消单元格只读ToolStripMenuItem1
             // 
@@ -2161,6 +2166,7 @@ namespace LedControlSystem
             this.取消单元格只读ToolStripMenuItem1.BackgroundImage = null;
             this.取消单元格只读ToolStripMenuItem1.Name = "取消单元格只读ToolStripMenuItem1";
             this.取消单元格只读ToolStripMenuItem1.ShortcutKeyDisplayString = null;
+            this.取消单元格只读ToolStripMenuItem1.Click += new System.EventHandler(this.取消单元格只读ToolStripMenuItem_Click);
             // 
             // testToolStripMenuItem
             // 

@@ -23,6 +23,9 @@ namespace LedControlSystem
 
         public new void LoadFile(string path, RichTextBoxStreamType fileType)
         {
+            //Mono 建窗口句柄时把已有文字改回默认字体、颜色（textForm.EditRtf 在 ShowDialog 之前读文件）：先建句柄再读
+            if (!IsHandleCreated)
+                CreateHandle();
             base.LoadFile(path, fileType);
             if (fileType == RichTextBoxStreamType.RichText && Text.EndsWith("\n"))
             {
@@ -51,6 +54,15 @@ namespace LedControlSystem
             set { base.SelectionAlignment = value; OnTextChanged(EventArgs.Empty); }
         }
 
+        /// <summary>
+        /// 与 SaveFile 写出的相同：汉字为 \uN? 形式，带段落对齐。
+        /// </summary>
+        public new string Rtf
+        {
+            get { return UnicodeRtf(AlignedRtf(base.Rtf), Text); }
+            set { base.Rtf = value; }
+        }
+
         public new void SaveFile(string path)
         {
             SaveFile(path, RichTextBoxStreamType.RichText);
@@ -63,7 +75,7 @@ namespace LedControlSystem
                 base.SaveFile(path, fileType);
                 return;
             }
-            File.WriteAllText(path, UnicodeRtf(AlignedRtf(Rtf), Text), Encoding.ASCII);
+            File.WriteAllText(path, Rtf, Encoding.ASCII);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace LedControlSystem
@@ -11,6 +12,12 @@ namespace LedControlSystem
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.AddMessageFilter(new SpinFocusFilter());
+            //界面事件里没有接住的异常：Windows 显示 ThreadExceptionDialog（可继续），Mono 在非交互时（Xvfb）只打印后关掉程序
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                    Application.Exit();
+            };
             Application.Run(new mainForm());
         }
     }

@@ -92,6 +92,12 @@ namespace LedControlSystem.Tests
                 Assert.Equal(pages.Count, sub.Content.PageCount);
                 Assert.Equal(sub.DisArea.Size, pages[0].Size);
                 Assert.True(HasColor(pages));
+                // 再编辑: 打开时格式还在, 存回去也还在
+                bool bold = false;
+                WhenShown<textForm>(tf => { RichTextBox rtf = Get<RichTextBox>(tf, "rtf"); rtf.Select(0, 1); bold = rtf.SelectionFont.Bold; });
+                Get<Button>(f, "EditPicOrTxtButton").PerformClick();
+                Assert.True(bold);
+                Assert.Contains("\\b", File.ReadAllText(file));
             });
         }
 
@@ -100,7 +106,11 @@ namespace LedControlSystem.Tests
         {
             RunMain((f, sub) =>
             {
-                WhenShown<GridForm>(gf => Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1");
+                WhenShown<GridForm>(gf =>
+                {
+                    Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1";
+                    Click(gf, "设置单元格只读ToolStripMenuItem1");//属性菜单里的只读
+                });
                 Get<Button>(f, "button2").PerformClick();
 
                 Assert.Equal(LedContentType.Table, sub.Content.ContentType);
@@ -108,6 +118,7 @@ namespace LedControlSystem.Tests
                 FlexCell.Grid g = new FlexCell.Grid();
                 g.OpenFile(sub.Dir + "\\" + sub.Content.FileName);
                 Assert.Equal("A1", g.Cell(1, 1).Text);
+                Assert.True(g.Cell(1, 1).Locked);
                 // 表头以下的高度(含 1~2 像素框线)按分区高度切页
                 int h = 0, H = sub.DisArea.Height;
                 for (int i = 1; i < g.Rows; i++) h += g.Row(i).Height;
