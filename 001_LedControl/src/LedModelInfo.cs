@@ -14,12 +14,13 @@ namespace LedControl
     private const int ledsizei = 0;
     public static int[] AllSingleEntryMode = { 3, 4 };
     public static int[] VerticalContinuousEntryMode = { 5, 6 };
+    //型号名不超过8个字符: 版本应答和参数里型号名各占8字节
     public static string[] NameList = { "ZH-A0", "ZH-A1", "ZH-A2", "ZH-A3", 
                                              "ZH-U0", "ZH-U1", "ZH-U2", "ZH-U3", 
                                              "ZH-U5", "ZH-U6","ZH-U8",
                                              "ZH-E1", "ZH-E3", "ZH-E5", "ZH-E6", "ZH-E8",
                                              "ZH-G0", "ZH-G3","ZH-M0","ZH-M3","ZH-Z0","ZH-Z3",
-                                             "P7.5-None", "P7.5-Red", "P7.5-White", "P10-Full", "P8-Full", "P12-Full", "P16-Full", "P8-Double-Full", "P26", "P7",
+                                             "P7.5None", "P7.5-Red", "P7.5-Wht", "P10-Full", "P8-Full", "P12-Full", "P16-Full", "P8-DFull", "P26", "P7",
                                              "U-Y110-A", "U-Y110-B", "U-Y120-A", "U-Y120-B", "U-Y80-A", "U-Y80-B", "U30", "U50-16", "U50-32", "U50-T",
                                              "T-P10-TU", "T-P10", "T-P15-TU", "T-P15", "N-P10-L", "N-P10-R", "N-P16",
                                              "H-Y120", "H-D120-W", "H-Y160", "H-Y160-T", "H-WP10",

@@ -364,14 +364,14 @@ namespace LedControlSystem
             if (t >= 0)
                 ledsys.Panel.Item.Subarea.Content.Entry = Convert.ToInt16(t);
 
-            // Only a move into or out of entry indexes 2 and 3 redraws the preview; any other
-            // change of entry effect just records the new index, so those two indexes must keep
-            // their place in the list for this check to hold.
+            // Only a move into or out of entry indexes 3 and 4 (continuous left/right, laid out
+            // as one line: LedModelInfo.AllSingleEntryMode, GetRtfLineMode) redraws the preview;
+            // any other change of entry effect just records the new index.
             if (t == p)
             {
             }
-            else if ((t == 2 || t == 3) && (p != 2 && p != 3)
-                || ((p == 2 || p == 3) && (t != 2 && t != 3)))
+            else if ((t == 3 || t == 4) && (p != 3 && p != 4)
+                || ((p == 3 || p == 4) && (t != 3 && t != 4)))
                 DisplayLedSubarea(ledsys.Panel.Item.Subarea, LedSysSubDis, LedDisplayType.CONTENT);
         }
 

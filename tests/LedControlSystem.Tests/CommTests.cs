@@ -232,6 +232,19 @@ namespace LedControlSystem.Tests
             Assert.True((st.State & LedComResult.SendFinish) == LedComResult.SendFinish, st.Message);
         }
 
+        // 参数里型号名占 8 字节, 每个型号都要按名字读回来
+        [Fact]
+        public void EveryModelReadsBackFromTheParameterBytes()
+        {
+            for (int m = 0; m < LedModelInfo.NameList.Length; m++)
+            {
+                LedPanel p = new LedPanel(64, 32);
+                p.Model = (LedModel)m;
+                byte[] frame = new LedProtocol(p, new LedCmdType[0], new LedEdgesList(), new LedGenerateState()).GetSystemParame();
+                Assert.Equal((LedModel)m, LedProtocol.ByteToLedPanel(frame).Model);
+            }
+        }
+
         [Fact]
         public void BadChecksumIsRefused()
         {

@@ -215,6 +215,24 @@ namespace LedControlSystem.Tests
         }
 
         [Fact]
+        public void ContinuousRightEntryLaysTheMarqueeOutAsOneLine()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                Get<TextBox>(f, "MarqueeTextBox").Text = "Hello LED board, a line longer than the screen";
+                Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
+                string lt = f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt";
+                int paged = ((IList<Bitmap>)LP.FileToObject(lt)).Count;
+                f.Activate();
+                ComboBox entry = Get<ComboBox>(f, "ContentEntryBox");
+                entry.Focus();
+                entry.SelectedIndex = LedModelInfo.AllSingleEntryMode[1];//连续右移: 一行排开
+                Assert.NotEqual(paged, ((IList<Bitmap>)LP.FileToObject(lt)).Count);
+            });
+        }
+
+        [Fact]
         public void ExportAndImportBorderLibrary()
         {
             string dir = Path.Combine(Path.GetTempPath(), "edges" + Guid.NewGuid().ToString("N"));
