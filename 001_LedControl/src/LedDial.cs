@@ -65,7 +65,7 @@ namespace LedControl
             : base(typ, filename)
         {
             Col = new LedDialColor(this);
-            Delay = 100;
+            Delay = 500;
         }
     }
 }

@@ -255,9 +255,9 @@ namespace LedControlDisplay
             int EixtNum = (sub.DisArea.Width + 1) / 2;
             play.EixtNum = EixtNum;
             int step = play.Step;
-            // Two lines start at column EixtNum and move apart by one column per step. Together
-            // they blank the area from the middle outward.
-            play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(EixtNum - step, 0), new Point(EixtNum - step, sub.DisArea.Height - 1));
+            // Two lines start at columns EixtNum - 1 and EixtNum and move apart by one column per
+            // step. Together they blank the area from the middle outward.
+            play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(EixtNum - 1 - step, 0), new Point(EixtNum - 1 - step, sub.DisArea.Height - 1));
             play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(EixtNum + step, 0), new Point(EixtNum + step, sub.DisArea.Height - 1));           
         }
 
@@ -315,8 +315,8 @@ namespace LedControlDisplay
             int EixtNum = (sub.DisArea.Height + 1) / 2;
             play.EixtNum = EixtNum;
             int step = play.Step;
-            play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(0, EixtNum - step), new Point(sub.DisArea.Width - 1, EixtNum - step));
-            // Two rows start at row EixtNum and move apart by one row per step. Together they
+            play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(0, EixtNum - 1 - step), new Point(sub.DisArea.Width - 1, EixtNum - 1 - step));
+            // Two rows start at rows EixtNum - 1 and EixtNum and move apart by one row per step. Together they
             // blank the area from the middle outward.
             play.BmpG.DrawLine(new Pen(Color.Black, 1f), new Point(0, EixtNum + step), new Point(sub.DisArea.Width - 1, EixtNum + step));             
         }
@@ -560,9 +560,8 @@ namespace LedControlDisplay
             int step = play.Step;
             int ww = (int)((float)step * (float)sub.DisArea.Width / sub.DisArea.Height);
             int hh = step;
-            // The x position uses step itself, not the scaled width. The rectangle grows from the
-            // right edge at a pixel per step.
-            int xx = sub.DisArea.Width - 1 - step;
+            // The rectangle grows from the right edge, so its left side sits at Width - ww.
+            int xx = sub.DisArea.Width - ww;
             Rectangle r = new Rectangle(xx, 0, ww, hh);
             play.BmpG.FillRectangle(Brushes.Black, r);
         }
@@ -580,9 +579,9 @@ namespace LedControlDisplay
             int ww = (int)((float)step * (float)sub.DisArea.Width / sub.DisArea.Height);
             int hh = step;
             int xx = 0;
-            // Counts up from the bottom row, so the filled block rises from the bottom-left
+            // The top side sits at Height - hh, so the filled block rises from the bottom-left
             // corner.
-            int yy = sub.DisArea.Height - 1 - step;
+            int yy = sub.DisArea.Height - hh;
             Rectangle r = new Rectangle(xx, yy, ww, hh);
             play.BmpG.FillRectangle(Brushes.Black, r);
         }
@@ -599,8 +598,8 @@ namespace LedControlDisplay
             int step = play.Step;
             int ww = (int)((float)step * (float)sub.DisArea.Width / sub.DisArea.Height);
             int hh = step;
-            int xx = sub.DisArea.Width - 1 - step;
-            int yy = sub.DisArea.Height - 1 - step;
+            int xx = sub.DisArea.Width - ww;
+            int yy = sub.DisArea.Height - hh;
             Rectangle r = new Rectangle(xx, yy, ww, hh);
             play.BmpG.FillRectangle(Brushes.Black, r);
         }
@@ -618,10 +617,10 @@ namespace LedControlDisplay
             int step = play.Step;
 
             Bitmap tmp = play.Bmp.Clone(new Rectangle(sub.Edges.Width, sub.Edges.Width, sub.DisArea.Width, sub.DisArea.Height), PixelFormat.Format32bppArgb);
-            int xx = EixtNum - step;
-            // The inset xx shrinks from EixtNum to 0. The black rectangle therefore starts as a
+            int xx = EixtNum - 1 - step;
+            // The inset xx shrinks from EixtNum - 1 to 0. The black rectangle therefore starts as a
             // thin band in the middle and grows outward until it covers the whole area. For 20 by
-            // 10, step 0 gives (5, 5, 10, 0).
+            // 10, step 0 gives (4, 4, 12, 2).
             Rectangle r = new Rectangle(xx, xx, sub.DisArea.Width - 2 * xx, sub.DisArea.Height - 2 * xx);
             play.BmpG.FillRectangle(Brushes.Black, r);
         }

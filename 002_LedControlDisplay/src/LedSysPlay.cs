@@ -84,8 +84,8 @@ namespace LedControlDisplay
         }
 
         /// <summary>
-        /// Blocks the caller. While the timer is enabled it sleeps 6 ms and calls the tick
-        /// directly, and it returns only after Enabled is cleared, for example by PlayStop. If
+        /// Blocks the caller. While the timer is enabled it calls the tick directly once every
+        /// PlayTimer.Interval ms, and it returns only after Enabled is cleared, for example by PlayStop. If
         /// there is no programme to play, Enabled is left as it was.
         /// </summary>
         public void PlayStart(LedPlayType tp)
@@ -110,9 +110,13 @@ namespace LedControlDisplay
                     if (Panel.PlayItemMode == LedPlayItemMode.Lockup) PlayItem(Panel.LockupItemIndex); else PlayItem(0);                  
                 }
             }
+            DateTime due = DateTime.UtcNow;
             while (PlayTimer.Enabled)
             {
-                System.Threading.Thread.Sleep(6);
+                // 每 PlayTimer.Interval(10ms) 一拍, 即停留时间的单位 0.01 秒; 落后时不追赶
+                due = due.AddMilliseconds(PlayTimer.Interval);
+                int wait = (int)(due - DateTime.UtcNow).TotalMilliseconds;
+                if (wait > 0) System.Threading.Thread.Sleep(wait); else due = DateTime.UtcNow;
                 // PlayEnd 与画面读取方持同一把锁, 绘图对象不会在一帧当中被释放
                 lock (this) if (PlayTimer.Enabled) PlayTimer_Tick(PlayTimer, new EventArgs());
             }
@@ -181,7 +185,7 @@ namespace LedControlDisplay
                     LedSubarea sub = item.SubareaList[j];
                     LedContent con = sub.ContentList[SubList[j].Content];//取出子区域节目集合对应位置对象
 
-                    // 时钟类子区域没有页文件: 秒数一变就画出此刻的一页, 立即显示
+                    // 时钟类(及温度)子区域没有页文件: 秒数一变就画出此刻的一页, 立即显示
                     if (SubList[j].State != LedPageState.Exit && SubList[j].Second != DateTime.Now.Second)
                     {
                         Bitmap live = LivePage(sub, con);
@@ -500,6 +504,7 @@ namespace LedControlDisplay
                     // the last matching programme in list order ends up selected. Outside every
                     // window the current programme keeps playing.
                     case LedPlayItemMode.OpenSource:
+                        int sel = Item.Index;
                         for (int i = 0; i < Panel.ItemList.Count; i++)
                         {
                             //当前时间
@@ -508,13 +513,13 @@ namespace LedControlDisplay
                             DateTime nowTime = DateTime.Now;
 
                             if (nowTime >= Start && nowTime < Stop)
-                            {
-                                if (Item.Index != i)
-                                {
-                                    Item.Index = i;
-                                    PlayItem(Item.Index);
-                                }
-                            }
+                                sel = i;
+                        }
+                        // 先选定再切换: 时段重叠时逐个切换会让节目每拍都重新开始, 屏一直是黑的
+                        if (Item.Index != sel)
+                        {
+                            Item.Index = sel;
+                            PlayItem(Item.Index);
                         }
                         break;
                 }
@@ -526,7 +531,7 @@ namespace LedControlDisplay
 
 
         /// <summary>
-        /// 时钟、模拟钟、倒计时此刻的画面; 其他子区域返回 null
+        /// 时钟、模拟钟、倒计时、温度此刻的画面; 其他子区域返回 null
         /// </summary>
         private static Bitmap LivePage(LedSubarea sub, LedContent con)
         {
@@ -536,6 +541,8 @@ namespace LedControlDisplay
                     return con.Clock.GetParam(LedContentParamType.Update).Image;
                 case LedContentType.CountDown:
                     return con.CountDown.GetParam(LedContentParamType.ReceiveCountDown).Image;
+                case LedContentType.Temp:
+                    return con.Temp.GetParam(LedContentParamType.Update).Image;
                 case LedContentType.Dial:
                     LedDial d = con.Dial;
                     return DrawDial.DrawNowDial(d.Scale, d.Hand, sub.DisArea.Size, d.Col.Dial, d.Col.H, d.Col.M, d.Col.S,

@@ -343,8 +343,8 @@ namespace LedControlSystem
 				try
 			{
 				LedContentParam ntgp=lt.GetParam(LedContentParamType.Update);
-				// The temperature image always starts at the origin, even when a border is drawn.
-				Point Start = new Point(0, 0);
+				// The image has the size of the area inside the border, so it starts at the border width.
+				Point Start = new Point((int)subarea.Content.Edges.Width, (int)subarea.Content.Edges.Width);
 				if (subarea.Content.Edges.Width > 0) subareaDis.LedSysSubDraw(ntgp.Image,Start,EdgesList[subarea.Content.Edges.Num].Bmp); 
 				else subareaDis.LedSysSubDraw(ntgp.Image,Start);
 				

@@ -364,14 +364,14 @@ namespace LedControlSystem
             if (t >= 0)
                 ledsys.Panel.Item.Subarea.Content.Entry = Convert.ToInt16(t);
 
-            // Only a move into or out of entry indexes 3 and 4 (continuous left/right, laid out
-            // as one line: LedModelInfo.AllSingleEntryMode, GetRtfLineMode) redraws the preview;
-            // any other change of entry effect just records the new index.
+            // Only a change of page layout (GetRtfLineMode: continuous left/right 3 and 4, up/down
+            // 5 and 6, or any other) redraws the preview; any other change of entry effect just
+            // records the new index.
             if (t == p)
             {
             }
-            else if ((t == 3 || t == 4) && (p != 3 && p != 4)
-                || ((p == 3 || p == 4) && (t != 3 && t != 4)))
+            else if (LedSysDisplay.GetRtfLineMode(ledsys.Panel.Item.Subarea.SubType, t)
+                != LedSysDisplay.GetRtfLineMode(ledsys.Panel.Item.Subarea.SubType, p))
                 DisplayLedSubarea(ledsys.Panel.Item.Subarea, LedSysSubDis, LedDisplayType.CONTENT);
         }
 

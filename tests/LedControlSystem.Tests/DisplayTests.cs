@@ -108,6 +108,15 @@ namespace LedControlSystem.Tests
             Assert.True(seen.Count > 2, string.Join(",", seen));
         }
 
+        // 定时播放: 时段都覆盖此刻时, 播放列表中最后一个节目(不是每拍都重新开始)
+        [Fact]
+        public void ScheduleModePlaysTheLastProgrammeInItsWindow()
+        {
+            LedPanel p = Panel(LedPlayItemMode.OpenSource, new[] { Color.Red }, new[] { Color.Lime });
+            List<int> seen = Watch(p, dir, l => l.Contains(Color.Lime.ToArgb()), new Stopwatch());
+            Assert.Equal(new[] { Color.Lime.ToArgb() }, seen);
+        }
+
         public static IEnumerable<object[]> Effects
         {
             get { return Enumerable.Range(0, LedEntry.List.Length).Select(i => new object[] { i }); }
@@ -138,6 +147,26 @@ namespace LedControlSystem.Tests
             if (entry == 15) Assert.Equal(8, n);
             Assert.True(full());
             Assert.Equal(Color.Black.ToArgb(), play.Bmp.GetPixel(0, 0).ToArgb());
+        }
+
+        // 从中间分开、方形张开、右下角的折角: 退出走完时页面一点不剩
+        [Theory]
+        [InlineData(10)]
+        [InlineData(14)]
+        [InlineData(26)]
+        [InlineData(27)]
+        [InlineData(28)]
+        [InlineData(29)]
+        public void ExitEffectClearsTheWholePage(int exit)
+        {
+            LedSubarea sub = Subarea("x" + exit, new Rectangle(0, 0, 24, 12), 1, 0, Solid(Color.White, 22, 10));
+            sub.Content.Exit = (short)exit;
+            LedSubareaPlay play = new LedSubareaPlay(sub, dir);
+            LedEntry.Entry(sub, play);
+            play.State = LedPageState.Exit;
+            do LedExit.Exit(sub, play);
+            while (++play.Step < play.EixtNum);
+            Assert.All(Enumerable.Range(0, 220), i => Assert.Equal(Color.Black.ToArgb(), play.Bmp.GetPixel(i % 22 + 1, i / 22 + 1).ToArgb()));
         }
 
         [Fact]
