@@ -522,7 +522,7 @@ namespace LedControlDisplay
             play.EixtNum = EixtNum;
             int step = play.Step;
                 // This mirrors the top-left sweep. The diagonal starts at the bottom-right corner.
-                Point p1 = new Point(step < sub.DisArea.Height ? sub.DisArea.Width - 1 : sub.DisArea.Width - (step - sub.DisArea.Height), step < sub.DisArea.Height?sub.DisArea.Height - 1 - step : 0),
+                Point p1 = new Point(step < sub.DisArea.Height ? sub.DisArea.Width - 1 : sub.DisArea.Width - 1 - (step - sub.DisArea.Height), step < sub.DisArea.Height?sub.DisArea.Height - 1 - step : 0),
                       p2 = new Point(step < sub.DisArea.Width ? sub.DisArea.Width - 1 - step : 0,step < sub.DisArea.Width ? sub.Height - 1 : sub.DisArea.Height - (step-sub.DisArea.Width));
                 Pen p = new Pen(Brushes.Black, 1);
                 play.BmpG.DrawLine(p, p1, p2);
@@ -732,7 +732,7 @@ namespace LedControlDisplay
             // The line turns around the top-left corner. Its far end runs along the bottom row,
             // then up the right edge, so the black wedge opens from that corner.
             Point p1 = new Point(0, 0),
-                  p2 = new Point(play.Step < sub.DisArea.Width ? step : sub.DisArea.Width - 1, play.Step < sub.DisArea.Width ? sub.DisArea.Height - 1 : sub.DisArea.Height - step + sub.DisArea.Width);
+                  p2 = new Point(play.Step < sub.DisArea.Width ? step : sub.DisArea.Width - 1, play.Step < sub.DisArea.Width ? sub.DisArea.Height - 1 : sub.DisArea.Height - 1 - step + sub.DisArea.Width);
             Pen p = new Pen(Brushes.Black, 1);
             play.BmpG.DrawLine(p, p2, p1);
         }
@@ -750,7 +750,7 @@ namespace LedControlDisplay
             // The line turns around the top-right corner. Its far end runs along the bottom row
             // leftward, then up the left edge.
             Point p1 = new Point(sub.DisArea.Width - 1, 0),
-                  p2 = new Point(play.Step < sub.DisArea.Width ? sub.DisArea.Width - 1 - step : 0, play.Step < sub.DisArea.Width ? sub.DisArea.Height - 1 : sub.DisArea.Height - step + sub.DisArea.Width);
+                  p2 = new Point(play.Step < sub.DisArea.Width ? sub.DisArea.Width - 1 - step : 0, play.Step < sub.DisArea.Width ? sub.DisArea.Height - 1 : sub.DisArea.Height - 1 - step + sub.DisArea.Width);
             Pen p = new Pen(Brushes.Black, 1);
             play.BmpG.DrawLine(p, p2, p1);
         }
@@ -806,8 +806,8 @@ namespace LedControlDisplay
                 // Two rays leave the left-edge pivot. Their ends first spread up and down the
                 // right edge and then move left along the top and bottom rows.
                 Point p1 = new Point(0, Xx),
-                      p2 = new Point(play.Step < Xx ? sub.DisArea.Width - 1 : sub.DisArea.Width - (step - Xx), play.Step < Xx ? Xx - step : 0),
-                      p3 = new Point(play.Step < Xx ? sub.DisArea.Width - 1 : sub.DisArea.Width - (step - Xx), play.Step < Xx ? Xx + step : sub.DisArea.Height - 1);
+                      p2 = new Point(play.Step < Xx ? sub.DisArea.Width - 1 : sub.DisArea.Width - 1 - (step - Xx), play.Step < Xx ? Xx - step : 0),
+                      p3 = new Point(play.Step < Xx ? sub.DisArea.Width - 1 : sub.DisArea.Width - 1 - (step - Xx), play.Step < Xx ? Xx + step : sub.DisArea.Height - 1);
                 Pen p = new Pen(Brushes.Black, 1);
                 play.BmpG.DrawLine(p, p2, p1);
                 play.BmpG.DrawLine(p, p3, p1);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.IO;
+using System.Drawing.Imaging;
 
 using LedControl;
 using LedGraphics;
@@ -61,6 +63,45 @@ namespace LedControlDisplay
         public static int DisPanelMainBorder = 8;
         public static Color DisPanelMainColor = Color.FromArgb(70, 30, 0);
         public static Color DispanelMainColor2 = Color.White;
+        /// <summary>
+        /// 按预览的做法从显示屏目录里的文件生成内容的各页(临时文件夹里的预览页各屏同名, 不能用), 发送和模拟播放前都用它;
+        /// 时钟、温度等由板卡自己画, 没有页
+        /// </summary>
+        public static List<Bitmap> GetContentPages(LedContent con, string dir)
+        {
+            LedSubarea sub = con.Parent;
+            List<Bitmap> l = new List<Bitmap>();
+            if (con.ContentType == LedContentType.Marquee || con.ContentType == LedContentType.Rtf)
+            {
+                LedContentBase c = con.Marquee != null ? (LedContentBase)con.Marquee : con;
+                ToBmpSeting set = new ToBmpSeting(sub.DisArea.Size, c.Stretch, c.OffsetY, RtfLineMode.Picture);
+                set.LineMode = GetRtfLineMode(sub.SubType, con.Entry);
+                l.AddRange(RtfToBmpTool.FileToBmp(dir + "\\" + (con.Marquee != null ? con.Marquee.FileName : con.FileName), set));
+            }
+            else if (con.ContentType == LedContentType.Table)
+                l.AddRange(con.Table.GetBmpList());
+            else if (con.ContentType == LedContentType.GifOrBmp)
+            {
+                //bmp 一页, gif 每帧一页, 都按最近点缩放到显示区大小
+                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(dir + "\\" + con.FileName))))
+                {
+                    FrameDimension dim = new FrameDimension(img.FrameDimensionsList[0]);
+                    for (int i = 0; i < img.GetFrameCount(dim); i++)
+                    {
+                        img.SelectActiveFrame(dim, i);
+                        Bitmap b = new Bitmap(sub.DisArea.Width, sub.DisArea.Height);
+                        using (Graphics g = Graphics.FromImage(b))
+                        {
+                            g.Clear(Color.Black);
+                            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                            g.DrawImage(img, new Rectangle(0, 0, b.Width, b.Height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+                        }
+                        l.Add(b);
+                    }
+                }
+            }
+            return l;
+        }
         public static RtfLineMode GetRtfLineMode(LedContentType typ, int mode)
         {
             // Modes 3 and 4 take priority over content type; 5 and 6 apply only to non-text

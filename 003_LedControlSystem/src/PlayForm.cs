@@ -128,6 +128,23 @@ namespace LedControlSystem
         /// </summary>
         private void Play()
         {
+            // 播放从临时文件夹读各内容的页, 那里的预览页各屏同名, 也只有编辑器显示过的内容才有:
+            // 先按本屏目录里的文件把本屏每个内容的页重新写进去
+            LedControl.LedPanel p = this.mf.ledsys.Panel;
+            for (int i = 0; i < p.ItemList.Count; i++)
+                for (int j = 0; j < p.ItemList[i].SubareaList.Count; j++)
+                    for (int k = 0; k < p.ItemList[i].SubareaList[j].ContentList.Count; k++)
+                    {
+                        LedControl.LedContent con = p.ItemList[i].SubareaList[j].ContentList[k];
+                        try
+                        {
+                            System.Collections.Generic.List<Bitmap> pages = LedSysDisplay.GetContentPages(con, p.Dir);
+                            if (pages.Count > 0) LedPublic.LP.SaveObject(pages, this.mf.TempDir + "\\" + con.FileName + ".lt");
+                        }
+                        catch
+                        {
+                        }
+                    }
             this.ledplay = new LedSysPlay(this.mf.ledsys.Panel, this.mf.TempDir);
             this.ledplay.Panel = this.mf.ledsys.Panel;
             this.ledplay.EdgesList = this.mf.EdgesList;

@@ -533,7 +533,9 @@ namespace LedControlSystem
                         DisplayLedPanel(ledsys.Panel, LedDisplayType.Screen);
                         DisplayLedItem(ledsys.Panel.Item, LedDisplayType.All);
                     }
-                    if (!ledsys.Panel.Item.Equals((LedItem)tn.Parent.Tag))
+                    // DisplayLedItem(All) 重建了该节目的分区节点, tn 已不在树上(Parent 为空, Index 不可信):
+                    // 换屏后不再比较节目, 下面取分区自己的序号
+                    else if (!ledsys.Panel.Item.Equals((LedItem)tn.Parent.Tag))
                     {
                         Mstr += LedResM.GetString("message_disitemattdraw") + ";";
                         ledsys.Panel.Item = (LedItem)tn.Parent.Tag;
@@ -543,7 +545,7 @@ namespace LedControlSystem
                     if (!ledsys.Panel.Item.Subarea.Equals((LedSubarea)tn.Tag))
                     {
                         Mstr += LedResM.GetString("message_disitemattdraw") + ";";
-                        LedSysSubDis = LedSysSubDisList[tn.Index];
+                        LedSysSubDis = LedSysSubDisList[((LedSubarea)tn.Tag).Index];
                         ledsys.Panel.Item.Subarea =(LedSubarea)tn.Tag;
                         DisplayLedSubarea(ledsys.Panel.Item.Subarea, LedSysSubDis, LedDisplayType.LedSubarea);
 
@@ -551,7 +553,7 @@ namespace LedControlSystem
                     else
                     {
                         Mstr += LedResM.GetString("message_disitemattdraw") + ";";
-                        LedSysSubDis = LedSysSubDisList[tn.Index];
+                        LedSysSubDis = LedSysSubDisList[((LedSubarea)tn.Tag).Index];
                         DisplayLedSubarea(ledsys.Panel.Item.Subarea, LedSysSubDis, LedDisplayType.LedSubarea);
 
                     }

@@ -101,7 +101,8 @@ namespace LedControlSystem
         public bool AdminCheck(LedPanel p)
         {
             panel = p;
-            NameTextBox.Text = panel.Name;
+            //名称是描述(主窗口的屏幕名称框); Name 是显示屏目录和 .ledscr 的名字, 不能改
+            NameTextBox.Text = panel.Description;
             // 列表外的机型不显示在框中，不改动就保持原机型
             ModelBox.SelectedIndex = (int)panel.Model < ModelBox.Items.Count ? (int)panel.Model : -1;
             ColorBox.SelectedIndex = Math.Min(Math.Max((int)panel.BaseColor.Count, 1), 3) - 1;
@@ -148,11 +149,22 @@ namespace LedControlSystem
                 IPTextBox.Focus();
                 return;
             }
-            panel.Name = NameTextBox.Text;
+            panel.Description = NameTextBox.Text;
             if (ModelBox.SelectedIndex >= 0) panel.Model = (LedModel)ModelBox.SelectedIndex;
             if (panel.BaseColor.Count != ColorBox.SelectedIndex + 1)
                 panel.BaseColor = new LedBaseColorFrame(ColorBox.SelectedIndex + 1);
             panel.Size = new Size((int)WidthUpDown.Value, (int)HeightUpDown.Value);
+            //屏变小时, 各分区收进新的节目区(分区的 X/Y/宽/高框容不下屏外的值)
+            for (int i = 0; i < panel.ItemList.Count; i++)
+                for (int j = 0; j < panel.ItemList[i].SubareaList.Count; j++)
+                {
+                    LedSubarea sub = panel.ItemList[i].SubareaList[j];
+                    Rectangle area = panel.ItemList[i].ItemArea;
+                    if (sub.Width > area.Width) sub.Width = (short)area.Width;
+                    if (sub.Height > area.Height) sub.Height = (short)area.Height;
+                    if (sub.X + sub.Width > area.Right) sub.X = (short)(area.Right - sub.Width);
+                    if (sub.Y + sub.Height > area.Bottom) sub.Y = (short)(area.Bottom - sub.Height);
+                }
             panel.LineScanMode = (LedLineScanMode)ScanModeBox.SelectedIndex;
             panel.LineScanNum = (int)ScanNumUpDown.Value;
             panel.OE = OECheckBox.Checked;

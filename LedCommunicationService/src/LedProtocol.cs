@@ -7,7 +7,6 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
 using LedControl;
-using LedGraphics;
 using LedPublic;
 
 namespace LedCommunicationService
@@ -319,44 +318,10 @@ namespace LedCommunicationService
 
         #endregion
 
-        /// <summary>
-        /// 按预览的做法从显示屏目录里的文件生成内容的各页(临时文件夹里的预览页各屏同名, 不能用);
-        /// 时钟、温度等由板卡自己画, 没有页
-        /// </summary>
+        //按预览的做法从显示屏目录里的文件生成内容的各页
         private List<Bitmap> LoadPages(LedContent con)
         {
-            LedSubarea sub = con.Parent;
-            List<Bitmap> l = new List<Bitmap>();
-            if (con.ContentType == LedContentType.Marquee || con.ContentType == LedContentType.Rtf)
-            {
-                LedContentBase c = con.Marquee != null ? (LedContentBase)con.Marquee : con;
-                ToBmpSeting set = new ToBmpSeting(sub.DisArea.Size, c.Stretch, c.OffsetY, RtfLineMode.Picture);
-                set.LineMode = LedControlDisplay.LedSysDisplay.GetRtfLineMode(sub.SubType, con.Entry);
-                l.AddRange(RtfToBmpTool.FileToBmp(panel.Dir + "\\" + (con.Marquee != null ? con.Marquee.FileName : con.FileName), set));
-            }
-            else if (con.ContentType == LedContentType.Table)
-                l.AddRange(con.Table.GetBmpList());
-            else if (con.ContentType == LedContentType.GifOrBmp)
-            {
-                //bmp 一页, gif 每帧一页, 都按最近点缩放到显示区大小
-                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(panel.Dir + "\\" + con.FileName))))
-                {
-                    FrameDimension dim = new FrameDimension(img.FrameDimensionsList[0]);
-                    for (int i = 0; i < img.GetFrameCount(dim); i++)
-                    {
-                        img.SelectActiveFrame(dim, i);
-                        Bitmap b = new Bitmap(sub.DisArea.Width, sub.DisArea.Height);
-                        using (Graphics g = Graphics.FromImage(b))
-                        {
-                            g.Clear(Color.Black);
-                            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-                            g.DrawImage(img, new Rectangle(0, 0, b.Width, b.Height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
-                        }
-                        l.Add(b);
-                    }
-                }
-            }
-            return l;
+            return LedControlDisplay.LedSysDisplay.GetContentPages(con, panel.Dir);
         }
 
         private static void AddShort(List<byte> d, int v)

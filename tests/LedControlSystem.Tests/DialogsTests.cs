@@ -18,6 +18,8 @@ namespace LedControlSystem.Tests
             Run(f =>
             {
                 LedPanel p = f.ledsys.Panel;
+                string name = p.Name;
+                Click(f, "AddMarqueeToolStripMenuItem");//占满整屏宽的分区
                 IPAddress ip = p.IP, userIP = p.UserIP;
                 short addr = p.Addr, userAddr = p.UserAddr;
                 bool refused = false;
@@ -30,6 +32,8 @@ namespace LedControlSystem.Tests
                     {
                         Find<TextBox>(s, "IPTextBox").Text = "127.0.0.1";
                         Find<NumericUpDown>(s, "AddrUpDown").Value = 7;
+                        Find<TextBox>(s, "NameTextBox").Text = "SCR2";
+                        Find<NumericUpDown>(s, "WidthUpDown").Value = 64;
                         ((Button)s.AcceptButton).PerformClick();
                     });
                     Find<TextBox>(c, "CodeTextBox").Text = "168";
@@ -42,6 +46,10 @@ namespace LedControlSystem.Tests
                     Assert.Equal(IPAddress.Loopback, p.UserIP);
                     Assert.Equal(7, p.Addr);
                     Assert.Equal(7, p.UserAddr);
+                    // 名称是屏幕的描述; Name 是目录名, 不变. 屏变窄后分区收进屏里
+                    Assert.Equal("SCR2", p.Description);
+                    Assert.Equal(name, p.Name);
+                    Assert.Equal(64, p.Item.Subarea.X + p.Item.Subarea.Width);
                 }
                 finally
                 {

@@ -108,13 +108,14 @@ namespace LedControlSystem.Tests
             Assert.True(seen.Count > 2, string.Join(",", seen));
         }
 
-        // 定时播放: 时段都覆盖此刻时, 播放列表中最后一个节目(不是每拍都重新开始)
+        // 定时播放: 时段都覆盖此刻时, 播放列表中最后一个节目, 它的页一页页往下放(不是每拍都重新开始)
         [Fact]
         public void ScheduleModePlaysTheLastProgrammeInItsWindow()
         {
-            LedPanel p = Panel(LedPlayItemMode.OpenSource, new[] { Color.Red }, new[] { Color.Lime });
-            List<int> seen = Watch(p, dir, l => l.Contains(Color.Lime.ToArgb()), new Stopwatch());
-            Assert.Equal(new[] { Color.Lime.ToArgb() }, seen);
+            LedPanel p = Panel(LedPlayItemMode.OpenSource, new[] { Color.Red }, new[] { Color.Lime, Color.Blue });
+            List<int> seen = Watch(p, dir, l => l.Contains(Color.Blue.ToArgb()), new Stopwatch());
+            Assert.Equal(Color.Blue.ToArgb(), seen.Last());
+            Assert.DoesNotContain(Color.Red.ToArgb(), seen.Skip(1));
         }
 
         public static IEnumerable<object[]> Effects
@@ -149,14 +150,18 @@ namespace LedControlSystem.Tests
             Assert.Equal(Color.Black.ToArgb(), play.Bmp.GetPixel(0, 0).ToArgb());
         }
 
-        // 从中间分开、方形张开、右下角的折角: 退出走完时页面一点不剩
+        // 从中间分开、右下角遮盖、折角、方形张开、角上展开、射线展开: 退出走完时页面一点不剩
         [Theory]
         [InlineData(10)]
         [InlineData(14)]
+        [InlineData(24)]
         [InlineData(26)]
         [InlineData(27)]
         [InlineData(28)]
         [InlineData(29)]
+        [InlineData(33)]
+        [InlineData(34)]
+        [InlineData(37)]
         public void ExitEffectClearsTheWholePage(int exit)
         {
             LedSubarea sub = Subarea("x" + exit, new Rectangle(0, 0, 24, 12), 1, 0, Solid(Color.White, 22, 10));

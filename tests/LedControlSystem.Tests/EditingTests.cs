@@ -298,6 +298,30 @@ namespace LedControlSystem.Tests
         }
 
         [Fact]
+        public void ClickingASubareaOfAnotherScreenInTheTreeSelectsIt()
+        {
+            Run(f =>
+            {
+                LedPanel first = f.ledsys.Panel;
+                Click(f, "AddMarqueeToolStripMenuItem");
+                Click(f, "AddMarqueeToolStripMenuItem");
+                LedSubarea second = first.Item.SubareaList[1];
+                Click(f, "AddLedPanelToolStripMenuItem");
+                string shown = null;
+                Answer<Form>(m => { shown = m.Text; m.Close(); });
+                TreeView tree = Get<TreeView>(f, "treeView1");
+                TreeNode node = tree.Nodes[0].Nodes[0].Nodes[1];
+                Assert.Same(second, node.Tag);
+                Call(f, "treeView1_MouseDown", tree, Mouse(MouseButtons.Left, node.Bounds.X + 2, node.Bounds.Y + 2));
+                Application.DoEvents();
+                Assert.Null(shown);
+                Assert.Same(first, f.ledsys.Panel);
+                Assert.Same(second, f.ledsys.Panel.Item.Subarea);
+                Assert.Equal(1, Get<LedSysSubDisplay>(f, "LedSysSubDis").Index);
+            });
+        }
+
+        [Fact]
         public void ProgrammeLockPlayModeAndWeekSchedule()
         {
             Run(f =>
