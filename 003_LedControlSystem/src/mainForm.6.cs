@@ -75,6 +75,7 @@ namespace LedControlSystem
                             ethwait = 0;
                             ethwait2 = 0;
                             MyProcess.State = ProcessState.Message;
+                            MyProcess.Message = LedResM.GetString("Communicationfailure");
                             MyGenerateState.SendState.State = PortStateType.TimeOut;
                             // The port is moved on, so the next EthernetStart binds one higher
                             // again and does not reuse the socket just abandoned.

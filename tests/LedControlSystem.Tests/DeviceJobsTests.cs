@@ -209,6 +209,10 @@ namespace LedControlSystem.Tests
                 boxes.Clear();
                 Key(f, Keys.Control | Keys.T);
                 Assert.Contains("校时" + f.LedResM.GetString("Fail"), boxes);
+                //网络发送超时: 原因写在 Process.Message 里
+                boxes.Clear();
+                Click(f, "SendToolStripButton");
+                Assert.Contains(Failures(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
             }, content: true);
         }
 
