@@ -101,6 +101,25 @@ namespace LedControlSystem.Tests
             });
         }
 
+        // 动画按钮: 预览把输入的红字做成正反两帧
+        [Fact]
+        public void AnimationPreviewShowsTheTypedTextInItsColour()
+        {
+            RunMain((f, sub) =>
+            {
+                Bitmap first = null;
+                WhenShown<AnimationForm>(af =>
+                {
+                    Get<RichTextBox>(af, "AnimationTextBox").Text = "LED";
+                    Get<Button>(af, "PreviewButton").PerformClick();
+                    first = (Bitmap)Get<PictureBox>(af, "AnimationPictureBox").Image;
+                });
+                Get<Button>(f, "AnimationButton").PerformClick();
+                Assert.NotNull(first);
+                Assert.Contains(Enumerable.Range(0, first.Width * first.Height), i => { Color c = first.GetPixel(i % first.Width, i / first.Width); return c.R > 200 && c.G < 60; });
+            });
+        }
+
         [Fact]
         public void AddTableWritesZhlThatGetBmpListCutsIntoPages()
         {
