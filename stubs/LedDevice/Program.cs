@@ -58,7 +58,7 @@ namespace LedDevice
                 {
                     IPEndPoint from = null;
                     byte[] f = udp.Receive(ref from);
-                    byte[] r = Handle(f, "udp");
+                    byte[] r = Answer(f, "udp");
                     if (r != null) udp.Send(r, r.Length, from);
                 }
             });
@@ -178,6 +178,23 @@ namespace LedDevice
             }
         }
 
+        /// <summary>
+        /// Handle, with a frame whose payload is too short for its command (or names a date that
+        /// does not exist) refused like a bad frame instead of ending the stand-in.
+        /// </summary>
+        static byte[] Answer(byte[] f, string via)
+        {
+            try
+            {
+                return Handle(f, via);
+            }
+            catch (Exception)
+            {
+                Log(via + " BAD payload " + BitConverter.ToString(f, 0, Math.Min(f.Length, 8)));
+                return null;
+            }
+        }
+
         static void Log(string s)
         {
             File.AppendAllText(Path.Combine(dir, "frames.log"), s + "\n");
@@ -235,7 +252,7 @@ namespace LedDevice
                         if (buf.Count < len) break;
                         byte[] f = buf.GetRange(0, len).ToArray();
                         buf.RemoveRange(0, len);
-                        byte[] r = Handle(f, "tty");
+                        byte[] r = Answer(f, "tty");
                         if (r != null) write(m, r, (IntPtr)r.Length);
                     }
                 }
