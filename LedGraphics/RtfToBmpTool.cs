@@ -42,16 +42,23 @@ namespace LedGraphics
                 try
                 {
                     rtb.LoadFile(rtfPath, RichTextBoxStreamType.RichText);
-                    //Mono 写 RTF 时最后一段也带 \par, 读回多出一个空段(多一个空页)
-                    if (rtb.Text.EndsWith("\n"))
-                    {
-                        rtb.Select(rtb.TextLength - 1, 1);
-                        rtb.SelectedText = "";
-                    }
+                    DropLastParagraph(rtb);
                 }
                 catch (ArgumentException) { rtb.LoadFile(rtfPath, RichTextBoxStreamType.PlainText); }
                 return ToBmp(rtb, set);
             }
+        }
+
+        /// <summary>
+        /// Mono 写 RTF 时最后一段也带 \par, 读回多出一个空段(多一个空页, 编辑框里每存一次多一行): 读入后去掉它
+        /// </summary>
+        public static void DropLastParagraph(RichTextBox rtb)
+        {
+            if (!rtb.Text.EndsWith("\n"))
+                return;
+            rtb.Select(rtb.TextLength - 1, 1);
+            rtb.SelectedText = "";
+            rtb.Select(0, 0);
         }
 
         internal static List<Bitmap> ToBmp(RichTextBox rtb, ToBmpSeting set)

@@ -14,7 +14,7 @@ namespace LedControlSystem
     public class PrintableRtf : RichTextBox
     {
         /// <summary>
-        /// Mono 写 RTF 时最后一段也带 \par，读回时多出一个空段（编辑框里多一空行，每存一次多一行）：读入后去掉它。
+        /// 读入后去掉 Mono 多读出的最后一个空段（RtfToBmpTool.DropLastParagraph）。
         /// </summary>
         public new void LoadFile(string path)
         {
@@ -27,12 +27,8 @@ namespace LedControlSystem
             if (!IsHandleCreated)
                 CreateHandle();
             base.LoadFile(path, fileType);
-            if (fileType == RichTextBoxStreamType.RichText && Text.EndsWith("\n"))
-            {
-                Select(TextLength - 1, 1);
-                SelectedText = "";
-                Select(0, 0);
-            }
+            if (fileType == RichTextBoxStreamType.RichText)
+                LedGraphics.RtfToBmpTool.DropLastParagraph(this);
         }
 
         // Windows 的 RichTextBox 改字体、颜色、对齐时也发 TextChanged（编辑窗口靠它保存、刷新预览），Mono 不发

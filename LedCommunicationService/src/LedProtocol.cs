@@ -264,7 +264,7 @@ namespace LedCommunicationService
                 for (int j = 0; j < panel.ItemList[i].SubareaList.Count; j++)
                     for (int k = 0; k < panel.ItemList[i].SubareaList[j].ContentList.Count; k++)
                     {
-                        List<Bitmap> l = LoadPages(panel.ItemList[i].SubareaList[j].ContentList[k]);
+                        List<Bitmap> l = LedControlDisplay.LedSysDisplay.GetContentPages(panel.ItemList[i].SubareaList[j].ContentList[k], panel.Dir);
                         pages.Add(l);
                         sum += l.Count;
                     }
@@ -317,12 +317,6 @@ namespace LedCommunicationService
         }
 
         #endregion
-
-        //按预览的做法从显示屏目录里的文件生成内容的各页
-        private List<Bitmap> LoadPages(LedContent con)
-        {
-            return LedControlDisplay.LedSysDisplay.GetContentPages(con, panel.Dir);
-        }
 
         private static void AddShort(List<byte> d, int v)
         {

@@ -29,7 +29,6 @@ namespace LedControlSystem.Tests
         {
             Directory.CreateDirectory(dir);
             tty = Path.Combine(dir, "ttyUSB0");
-            Directory.CreateDirectory(LedInformation.LedTempFolder);
         }
 
         public void Dispose()
