@@ -6,7 +6,7 @@ using LedControlDisplay;
 namespace LedControlSystem
 {
     /// <summary>
-    /// 选项: 皮肤、界面语言(下次启动生效)、断开时从配置读取设置、关机密码
+    /// 选项: 皮肤、界面语言(下次启动生效)、断开时从配置读取设置
     /// </summary>
     public class OptionForm : Form
     {
@@ -16,7 +16,6 @@ namespace LedControlSystem
         private ComboBox SkinBox;
         private ComboBox LanguageBox;
         private CheckBox SetingReadCheckBox;
-        private Button OffPowerCodeButton;
         private Button OkButton;
         private Button CancelBtn;
         private int languageIndex;
@@ -36,13 +35,11 @@ namespace LedControlSystem
             LanguageBox = new ComboBox { Name = "LanguageBox", Location = new Point(170, 42), Width = 190, DropDownStyle = ComboBoxStyle.DropDownList };
             LanguageBox.Items.AddRange(new object[] { "简体中文", "English", "עברית" });
             SetingReadCheckBox = new CheckBox { Name = "SetingReadCheckBox", Location = new Point(12, 74), AutoSize = true };
-            OffPowerCodeButton = new Button { Name = "OffPowerCodeButton", Location = new Point(12, 104), Size = new Size(150, 25) };
-            Controls.AddRange(new Control[] { label1, label2, SkinBox, LanguageBox, SetingReadCheckBox, OffPowerCodeButton });
-            DialogHelper.Setup(this, new Size(380, 175), out OkButton, out CancelBtn);
+            Controls.AddRange(new Control[] { label1, label2, SkinBox, LanguageBox, SetingReadCheckBox });
+            DialogHelper.Setup(this, new Size(380, 145), out OkButton, out CancelBtn);
             System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(OptionForm));
             for (int i = 0; i < 4; i++) SkinBox.Items.Add(res.GetString("SkinBox.Items" + i));
             OkButton.Click += new EventHandler(OkButton_Click);
-            OffPowerCodeButton.Click += new EventHandler(OffPowerCodeButton_Click);
         }
 
         /// <summary>
@@ -55,13 +52,6 @@ namespace LedControlSystem
             LanguageBox.SelectedIndex = languageIndex;
             SetingReadCheckBox.Checked = mf.Configur.SetingRead;
             ShowDialog(mf);
-        }
-
-        //修改关机密码仍须输入原密码
-        private void OffPowerCodeButton_Click(object sender, EventArgs e)
-        {
-            using (SetingCodeForm sform = new SetingCodeForm(mf))
-                mf.Configur.OffPowerCode = sform.SetingCode(mf.Configur.OffPowerCode);
         }
 
         private void OkButton_Click(object sender, EventArgs e)

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 namespace SHDocVw
 {
-    public enum OLECMDID { OLECMDID_HIDETOOLBARS = 24 }
-    public enum OLECMDEXECOPT { OLECMDEXECOPT_DONTPROMPTUSER = 2 }
+    public enum OLECMDID { OLECMDID_HIDETOOLBARS }
+    public enum OLECMDEXECOPT { OLECMDEXECOPT_DONTPROMPTUSER }
 }
 
 namespace AxSHDocVw

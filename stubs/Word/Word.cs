@@ -7,17 +7,17 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Word
 {
-    public enum WdColor { wdColorRed = 255 }
-    public enum WdColorIndex { wdRed = 6 }
-    public enum WdLineStyle { wdLineStyleSingle = 1 }
-    public enum WdLineWidth { wdLineWidth050pt = 4 }
+    public enum WdColor { wdColorRed }
+    public enum WdColorIndex { wdRed }
+    public enum WdLineStyle { wdLineStyleSingle }
+    public enum WdLineWidth { wdLineWidth050pt }
     public enum WdBorderType
     {
-        wdBorderTop = -1, wdBorderLeft = -2, wdBorderBottom = -3, wdBorderRight = -4,
-        wdBorderHorizontal = -5, wdBorderVertical = -6, wdBorderDiagonalDown = -7, wdBorderDiagonalUp = -8,
+        wdBorderTop, wdBorderLeft, wdBorderBottom, wdBorderRight,
+        wdBorderHorizontal, wdBorderVertical, wdBorderDiagonalDown, wdBorderDiagonalUp,
     }
-    public enum WdCellVerticalAlignment { wdCellAlignVerticalCenter = 1 }
-    public enum WdParagraphAlignment { wdAlignParagraphCenter = 1 }
+    public enum WdCellVerticalAlignment { wdCellAlignVerticalCenter }
+    public enum WdParagraphAlignment { wdAlignParagraphCenter }
 
     public interface _Application
     {
