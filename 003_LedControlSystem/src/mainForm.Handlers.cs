@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,7 +28,7 @@ namespace LedControlSystem
     public partial class mainForm
     {
         public bool OldDisplay = false;//旧款显示屏，不显示动画按钮
-        public bool CharAndCode = false;//显示字符卡发送和编程菜单
+        public bool CharAndCode = Convert.ToBoolean(ConfigurationManager.AppSettings["CharAndCode"]);//显示字符卡发送和编程菜单: 配置文件 appSettings 的 CharAndCode, 缺省不显示
         public bool pelvonixU0 = false;//新工程默认放大7倍
 
         #region 添加分区

@@ -79,7 +79,7 @@ namespace LedControlSystem.Tests
         }
 
         // 按 Program 的做法建主窗口(新的程序文件夹); 消息框按 OK/Yes 关闭并记下文本
-        private void Run(Action<mainForm> body, bool charAndCode = false, bool content = false)
+        private void Run(Action<mainForm> body, bool content = false)
         {
             TestUi.Run(f =>
             {
@@ -102,7 +102,7 @@ namespace LedControlSystem.Tests
                 boxes.Clear();
                 try { body(f); }
                 finally { boxTimer.Stop(); }
-            }, f => f.CharAndCode = charAndCode);
+            });
         }
 
         private static void Key(mainForm f, Keys keys)
@@ -367,7 +367,7 @@ namespace LedControlSystem.Tests
                 for (int i = 0; i < 50 && !Log().Any(l => l.StartsWith("udp BAD 41-42")); i++) Thread.Sleep(20);
                 Assert.Contains(Log(), l => l.StartsWith("udp BAD 41-42"));
                 Assert.True(Got("udp", LedCmdType.WriteParameter));
-            }, true);
+            });
         }
 
         [Fact]
