@@ -185,6 +185,7 @@ namespace LedControlSystem
             this.AnimationButton.Click += new System.EventHandler(this.AnimationButton_Click);
             resources.ApplyResources(this.MainToolStrip, "MainToolStrip");
             this.MainToolStrip.BackColor = System.Drawing.Color.Transparent;
+            this.MainToolStrip.BackgroundImage = new System.Drawing.Bitmap(1, 1);//透明的底图: Mono 的系统渲染器无底图时用透明色清空, 画成黑色
             this.MainToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.MainToolStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.MainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -734,6 +735,7 @@ namespace LedControlSystem
             this.TimerPlayButton.Click += new System.EventHandler(this.TimerPlayButton_Click);
             resources.ApplyResources(this.itemNameBox, "itemNameBox");
             this.itemNameBox.Name = "itemNameBox";
+            this.itemNameBox.ReadOnly = true;
             this.ShareToolTip.SetToolTip(this.itemNameBox, resources.GetString("itemNameBox.ToolTip"));
             resources.ApplyResources(this.groupBox2, "groupBox2");
             this.groupBox2.ForeColor = System.Drawing.Color.White;

@@ -119,6 +119,7 @@ namespace LedControlSystem {
             ledsys.Panel.Item.PlayTimer.StartYear = (short)2000;
             ItemWeekGroupBox.Visible = true;
             ItemDateGroupBox.Visible = false;
+            DisplayLedItem(ledsys.Panel.Item, LedDisplayType.Attribute);//星期框显示存下的星期(别的方式下 Week 读作每天都选)
         }
 
         private void ItemDateButton_Click(object sender, EventArgs e) {

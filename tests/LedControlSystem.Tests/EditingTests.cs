@@ -415,5 +415,18 @@ namespace LedControlSystem.Tests
                 Assert.Equal("Hello", box.Text);
             });
         }
+
+        [Fact]
+        public void WeekBoxesShowTheStoredDaysWhenWeekIsChosen()
+        {
+            Run(f =>
+            {
+                f.DisplayLedItem(f.ledsys.Panel.Item, LedDisplayType.Attribute);//点树上的节目时显示它的属性(每天播放)
+                Get<RadioButton>(f, "TimerPlayButton").PerformClick();
+                Get<RadioButton>(f, "ItemWeekButton").PerformClick();
+                Assert.Equal(LedTimerWeekType.nul, f.ledsys.Panel.Item.PlayTimer.Week);
+                for (int i = 1; i <= 7; i++) Assert.False(Get<CheckBox>(f, "ItemWeekBox" + i).Checked);
+            });
+        }
     }
 }
