@@ -498,7 +498,8 @@ namespace LedControlSystem
 				}
 				
 				subareaDis = LedSysSubDisList[subarea.Index];
-
+				// Text laid out again into fewer pages (continuous left/right entry puts it on one line) stays on its last page.
+				if (subarea.Content.PageCurrent >= bmpList.Count) subarea.Content.PageCurrent = bmpList.Count - 1;
 				if (subarea.Content.Edges.Width > 0)
 				{
 					// PageCurrent must be a valid index into bmpList.

@@ -415,5 +415,33 @@ namespace LedControlSystem.Tests
                 Assert.Equal("Hello", box.Text);
             });
         }
+
+        [Fact]
+        public void ContinuousLeftEntryOnTheLastTextPageDrawsWithoutError()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddPicOrTxtToolStripMenuItem");
+                Answer<textForm>(tf =>
+                {
+                    Get<RichTextBox>(tf, "rtf").Text = string.Join("\n", "ABCDEFGHIJKLMNOP".ToCharArray());//一字一行: 分页多, 排成一行页少
+                    Call(tf, "timerTextEdit_Tick", null, EventArgs.Empty);
+                    tf.Close();
+                });
+                Get<Button>(f, "AddPicOrTxtButton").PerformClick();
+                for (int i = 0; i < 100 && sub.Content.PageCurrent < sub.Content.PageCount - 1; i++) Click(f, "NextPageToolStripButton");
+                int last = sub.Content.PageCurrent;
+                string shown = null;
+                Answer<Form>(m => { shown = m.Text; m.Close(); });
+                f.Activate();
+                ComboBox entry = Get<ComboBox>(f, "ContentEntryBox");
+                entry.Focus();
+                entry.SelectedIndex = LedModelInfo.AllSingleEntryMode[0];//连续左移
+                Assert.Null(shown);
+                Assert.True(sub.Content.PageCount <= last, "laid out into fewer pages");
+                Assert.Equal(sub.Content.PageCount - 1, sub.Content.PageCurrent);
+            });
+        }
+
     }
 }
