@@ -892,6 +892,7 @@ namespace LedControlSystem
             this.ItemEndDate.Name = "ItemEndDate";
             this.ShareToolTip.SetToolTip(this.ItemEndDate, resources.GetString("ItemEndDate.ToolTip"));
             this.ItemEndDate.ValueChanged += new System.EventHandler(this.ItemEndDate_ValueChanged);
+            this.ItemEndDate.CloseUp += new System.EventHandler(this.ItemEndDate_CloseUp);
             this.ItemEndDate.Enter += new System.EventHandler(this.endDate_Enter);
             this.ItemEndDate.Leave += new System.EventHandler(this.endDate_Leave);
             this.ItemEndDate.MouseCaptureChanged += new System.EventHandler(this.ItemEndDate_MouseCaptureChanged);
@@ -900,6 +901,7 @@ namespace LedControlSystem
             this.ItemStartDate.Name = "ItemStartDate";
             this.ShareToolTip.SetToolTip(this.ItemStartDate, resources.GetString("ItemStartDate.ToolTip"));
             this.ItemStartDate.ValueChanged += new System.EventHandler(this.ItemStartDate_ValueChanged);
+            this.ItemStartDate.CloseUp += new System.EventHandler(this.ItemStartDate_CloseUp);
             this.ItemStartDate.Enter += new System.EventHandler(this.startDate_Enter);
             this.ItemStartDate.Leave += new System.EventHandler(this.startDate_Leave);
             this.ItemStartDate.MouseCaptureChanged += new System.EventHandler(this.ItemStartDate_MouseCaptureChanged);

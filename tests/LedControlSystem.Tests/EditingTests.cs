@@ -443,5 +443,38 @@ namespace LedControlSystem.Tests
             });
         }
 
+        [Fact]
+        public void DatePickedFromTheCalendarReachesCountdownAndSavedProgrammeDate()
+        {
+            IMessageFilter filter = (IMessageFilter)Activator.CreateInstance(typeof(mainForm).Assembly.GetType("LedControlSystem.DateCloseUpFilter"));
+            try
+            {
+                Run(f =>
+                {
+                    // Mono 的日期框: 点下拉箭头, 日历画出后点一天(选日后收起)
+                    Action<DateTimePicker, DateTime> pick = (p, d) =>
+                    {
+                        Call(p, "DropDownButtonClicked");
+                        MonthCalendar cal = Get<MonthCalendar>(p, "month_calendar");
+                        bool painted = false;
+                        cal.Paint += delegate { painted = true; };
+                        for (int i = 0; i < 1000 && !painted; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                        cal.SetDate(d);
+                        Call(cal, "OnDateSelected", new DateRangeEventArgs(d, d));
+                    };
+                    DateTime day = new DateTime(2027, 1, 15);
+                    LedSubarea sub = NewItemWithSubarea(f, "AddCountDowmToolStripMenuItem");
+                    pick(Get<DateTimePicker>(f, "CountDownDestinationDateTimePicker"), day);
+                    Assert.Equal(day, sub.Content.CountDown.DestinationTime.Date);
+                    Get<RadioButton>(f, "TimerPlayButton").PerformClick();
+                    Get<RadioButton>(f, "ItemDateButton").PerformClick();
+                    pick(Get<DateTimePicker>(f, "ItemStartDate"), day);
+                    LedPanel saved = (LedPanel)LP.FileToObject(LedInformation.LedDataFolder + "\\" + f.ledsys.Panel.Name + "\\" + f.ledsys.Panel.Name + ".ledscr");
+                    LedItmePlayTimer t = saved.ItemList[f.ledsys.Panel.Item.Index].PlayTimer;
+                    Assert.Equal(day, new DateTime(t.StartYear, t.StartMonth, t.StartDay));
+                }, f => Application.AddMessageFilter(filter));//Program.Main 装的
+            }
+            finally { Application.RemoveMessageFilter(filter); }
+        }
     }
 }
