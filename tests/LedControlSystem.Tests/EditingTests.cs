@@ -428,5 +428,66 @@ namespace LedControlSystem.Tests
                 for (int i = 1; i <= 7; i++) Assert.False(Get<CheckBox>(f, "ItemWeekBox" + i).Checked);
             });
         }
+
+        [Fact]
+        public void ContinuousLeftEntryOnTheLastTextPageDrawsWithoutError()
+        {
+            Run(f =>
+            {
+                LedSubarea sub = NewItemWithSubarea(f, "AddPicOrTxtToolStripMenuItem");
+                Answer<textForm>(tf =>
+                {
+                    Get<RichTextBox>(tf, "rtf").Text = string.Join("\n", "ABCDEFGHIJKLMNOP".ToCharArray());//一字一行: 分页多, 排成一行页少
+                    Call(tf, "timerTextEdit_Tick", null, EventArgs.Empty);
+                    tf.Close();
+                });
+                Get<Button>(f, "AddPicOrTxtButton").PerformClick();
+                for (int i = 0; i < 100 && sub.Content.PageCurrent < sub.Content.PageCount - 1; i++) Click(f, "NextPageToolStripButton");
+                int last = sub.Content.PageCurrent;
+                string shown = null;
+                Answer<Form>(m => { shown = m.Text; m.Close(); });
+                f.Activate();
+                ComboBox entry = Get<ComboBox>(f, "ContentEntryBox");
+                entry.Focus();
+                entry.SelectedIndex = LedModelInfo.AllSingleEntryMode[0];//连续左移
+                Assert.Null(shown);
+                Assert.True(sub.Content.PageCount <= last, "laid out into fewer pages");
+                Assert.Equal(sub.Content.PageCount - 1, sub.Content.PageCurrent);
+            });
+        }
+
+        [Fact]
+        public void DatePickedFromTheCalendarReachesCountdownAndSavedProgrammeDate()
+        {
+            IMessageFilter filter = (IMessageFilter)Activator.CreateInstance(typeof(mainForm).Assembly.GetType("LedControlSystem.DateCloseUpFilter"));
+            try
+            {
+                Run(f =>
+                {
+                    // Mono 的日期框: 点下拉箭头, 日历画出后点一天(选日后收起)
+                    Action<DateTimePicker, DateTime> pick = (p, d) =>
+                    {
+                        Call(p, "DropDownButtonClicked");
+                        MonthCalendar cal = Get<MonthCalendar>(p, "month_calendar");
+                        bool painted = false;
+                        cal.Paint += delegate { painted = true; };
+                        for (int i = 0; i < 1000 && !painted; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                        cal.SetDate(d);
+                        Call(cal, "OnDateSelected", new DateRangeEventArgs(d, d));
+                    };
+                    DateTime day = new DateTime(2027, 1, 15);
+                    LedSubarea sub = NewItemWithSubarea(f, "AddCountDowmToolStripMenuItem");
+                    pick(Get<DateTimePicker>(f, "CountDownDestinationDateTimePicker"), day);
+                    Assert.Equal(day, sub.Content.CountDown.DestinationTime.Date);
+                    Get<RadioButton>(f, "TimerPlayButton").PerformClick();
+                    Get<RadioButton>(f, "ItemDateButton").PerformClick();
+                    pick(Get<DateTimePicker>(f, "ItemStartDate"), day);
+                    LedPanel saved = (LedPanel)LP.FileToObject(LedInformation.LedDataFolder + "\\" + f.ledsys.Panel.Name + "\\" + f.ledsys.Panel.Name + ".ledscr");
+                    LedItmePlayTimer t = saved.ItemList[f.ledsys.Panel.Item.Index].PlayTimer;
+                    Assert.Equal(day, new DateTime(t.StartYear, t.StartMonth, t.StartDay));
+                }, f => Application.AddMessageFilter(filter));//Program.Main 装的
+            }
+            finally { Application.RemoveMessageFilter(filter); }
+        }
     }
 }
