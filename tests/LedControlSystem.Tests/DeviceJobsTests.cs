@@ -24,7 +24,8 @@ namespace LedControlSystem.Tests
     /// </summary>
     public class DeviceJobsTests : IDisposable
     {
-        private const string Tty = "/dev/ttyUSB61";
+        // 每个测试进程一个串口名, 同一台机器上别的测试运行的板卡替身不会占用它
+        private static readonly string Tty = "/dev/ttyUSB" + Process.GetCurrentProcess().Id;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "jobs" + Guid.NewGuid().ToString("N"));
         private readonly List<string> boxes = new List<string>();
         private readonly HashSet<string> seen = new HashSet<string>();
@@ -43,19 +44,7 @@ namespace LedControlSystem.Tests
 
         private void StartDevice(LedPanel p, bool serial)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LedDevice.exe");
-            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); !File.Exists(exe) && d != null; d = d.Parent)
-                exe = Path.Combine(d.FullName, "stubs", "LedDevice", "bin", "Debug", "net48", "LedDevice.exe");
-            UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-            EthernetClass.UdpDestPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            probe.Close();
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" --dir \"" + dir + "\" --port " + EthernetClass.UdpDestPort
-                + " --addr " + p.UserAddr + " --width " + p.Width + " --height " + p.Height + " --model " + LedModelInfo.NameList[(int)p.Model] + (serial ? " --tty " + Tty : ""));
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.EnvironmentVariables.Remove("LD_PRELOAD");
-            dev = Process.Start(psi);
-            Assert.Equal("READY", dev.StandardOutput.ReadLine());
+            dev = TestUi.StartDevice(dir, "--addr " + p.UserAddr + " --width " + p.Width + " --height " + p.Height + " --model " + LedModelInfo.NameList[(int)p.Model] + (serial ? " --tty " + Tty : ""));
         }
 
         private void StopDevice()
@@ -206,6 +195,8 @@ namespace LedControlSystem.Tests
                 Click(f, "SendToolStripButton");
                 Assert.Contains(Failures(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
                 SetPort(f, true);
+                UdpClient mute = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));//板卡端口上没有应答
+                EthernetClass.UdpDestPort = ((IPEndPoint)mute.Client.LocalEndPoint).Port;
                 boxes.Clear();
                 Key(f, Keys.Control | Keys.T);
                 Assert.Contains("校时" + f.LedResM.GetString("Fail"), boxes);
@@ -213,6 +204,7 @@ namespace LedControlSystem.Tests
                 boxes.Clear();
                 Click(f, "SendToolStripButton");
                 Assert.Contains(Failures(f), b => b.Contains(f.LedResM.GetString("Communicationfailure")));
+                mute.Close();
             }, content: true);
         }
 
@@ -274,30 +266,20 @@ namespace LedControlSystem.Tests
         [Fact]
         public void FindDeviceLoadsTheFoundBoardAsTheProject()
         {
-            string data = LedInformation.LedDataFolder, keep = Path.Combine(dir, "data");
-            LP.CopyDirectory(new DirectoryInfo(data), new DirectoryInfo(keep));
-            try
+            Run(f =>
             {
-                Run(f =>
-                {
-                    FindLedDevice.SearchIP = IPAddress.Loopback;
-                    LedPanel board = new LedPanel(96, 48);
-                    board.UserAddr = 7;
-                    StartDevice(board, false);
-                    Answer<FindOneOKForm>(o => Find<Button>(o, "LoadButton").PerformClick());
-                    Click(f, "LinkToolStripButton");
-                    Assert.True(Got("udp", LedCmdType.ReadData));
-                    Assert.Contains(f.LedResM.GetString("Thecurrenteditingcontentswill"), boxes);
-                    Assert.Equal(7, f.ledsys.Panel.Addr);
-                    Assert.Equal(96, f.ledsys.Panel.Width);
-                    Assert.Equal(LedPortType.Ethernet, f.ledsys.Panel.PortType);
-                });
-            }
-            finally
-            {
-                Directory.Delete(data, true);
-                LP.CopyDirectory(new DirectoryInfo(keep), new DirectoryInfo(data));
-            }
+                FindLedDevice.SearchIP = IPAddress.Loopback;
+                LedPanel board = new LedPanel(96, 48);
+                board.UserAddr = 7;
+                StartDevice(board, false);
+                Answer<FindOneOKForm>(o => Find<Button>(o, "LoadButton").PerformClick());
+                Click(f, "LinkToolStripButton");
+                Assert.True(Got("udp", LedCmdType.ReadData));
+                Assert.Contains(f.LedResM.GetString("Thecurrenteditingcontentswill"), boxes);
+                //搜索也问本机所有串口, 别的测试运行的板卡替身可能一起找到
+                LedPanellist found = f.ledsys.PanelList;
+                Assert.Contains(Enumerable.Range(0, found.Count), i => found[i].Addr == 7 && found[i].Width == 96 && found[i].PortType == LedPortType.Ethernet);
+            });
         }
 
         [Fact]
@@ -314,9 +296,9 @@ namespace LedControlSystem.Tests
                     Find<ComboBox>(c, "PortBox").Text = Tty;
                     Find<TextBox>(c, "SendTextBox").Text = ver;
                     Ok(c);
-                    System.Windows.Forms.Timer w = new System.Windows.Forms.Timer { Interval = 500 };
-                    w.Tick += delegate { w.Stop(); reply = Find<TextBox>(c, "ReceiveTextBox").Text; c.Close(); };
-                    w.Start();
+                    Until(() => Find<TextBox>(c, "ReceiveTextBox").Text != "");
+                    reply = Find<TextBox>(c, "ReceiveTextBox").Text;
+                    c.Close();
                 });
                 Click(f, "串口通信测试ToolStripMenuItem");
                 Assert.StartsWith("75", reply);
@@ -336,7 +318,7 @@ namespace LedControlSystem.Tests
                 Find<NumericUpDown>(u, "PortUpDown").Value = EthernetClass.UdpDestPort;
                 Find<TextBox>(u, "SendTextBox").Text = ver;
                 Ok(u);
-                for (int i = 0; i < 50 && Find<TextBox>(u, "ReceiveTextBox").Text == ""; i++) { Thread.Sleep(20); Application.DoEvents(); }
+                Until(() => Find<TextBox>(u, "ReceiveTextBox").Text != "");
                 Assert.Contains(" 75 ", " " + Find<TextBox>(u, "ReceiveTextBox").Text);
                 u.Close();
                 Assert.Equal(2, Log().Count(l => l.Contains(" Ver ")));
@@ -364,8 +346,7 @@ namespace LedControlSystem.Tests
                     p.Close();
                 });
                 Click(f, "编程ToolStripMenuItem");
-                for (int i = 0; i < 50 && !Log().Any(l => l.StartsWith("udp BAD 41-42")); i++) Thread.Sleep(20);
-                Assert.Contains(Log(), l => l.StartsWith("udp BAD 41-42"));
+                Assert.True(Until(() => Log().Any(l => l.StartsWith("udp BAD 41-42"))));
                 Assert.True(Got("udp", LedCmdType.WriteParameter));
             }, true);
         }

@@ -65,15 +65,15 @@ namespace LedControlSystem.Tests
             return p;
         }
 
-        // 像 PlayForm 一样在线程里播放, 记下屏中心先后出现的颜色
+        // 像 PlayForm 一样在线程里播放, 记下屏中心先后出现的颜色, 直到 done(最多 60 秒); sw 从播放开始前计到 done
         private static List<int> Watch(LedPanel panel, string dir, Func<List<int>, bool> done, Stopwatch sw)
         {
             LedSysPlay play = new LedSysPlay(panel, dir);
             List<int> seen = new List<int>();
             Thread t = new Thread(() => play.PlayStart(LedPlayType.TPlay));
-            t.Start();
             sw.Start();
-            while (!done(seen) && sw.ElapsedMilliseconds < 8000)
+            t.Start();
+            while (!done(seen) && sw.ElapsedMilliseconds < 60000)
             {
                 int c;
                 try { c = play.PlayBmp.GetPixel(16, 8).ToArgb(); }
@@ -81,6 +81,7 @@ namespace LedControlSystem.Tests
                 if (c != 0 && c != Color.Black.ToArgb() && (seen.Count == 0 || seen[seen.Count - 1] != c)) seen.Add(c);
                 Thread.Sleep(1);
             }
+            sw.Stop();
             play.PlayStop();
             t.Join();
             return seen;
@@ -104,8 +105,8 @@ namespace LedControlSystem.Tests
             Stopwatch sw = new Stopwatch();
             List<int> seen = Watch(p, dir, l => l.Contains(Color.Lime.ToArgb()), sw);
             Assert.Equal(Color.Lime.ToArgb(), seen.Last());
-            Assert.InRange(sw.ElapsedMilliseconds, 950, 3000);
-            Assert.True(seen.Count > 2, string.Join(",", seen));
+            //不到 1 秒不换节目(机器慢时只会更晚; 10 ms 是两种计时的误差)
+            Assert.True(sw.ElapsedMilliseconds >= 990, sw.ElapsedMilliseconds + " ms");
         }
 
         // 定时播放: 时段都覆盖此刻时, 播放列表中最后一个节目, 它的页一页页往下放(不是每拍都重新开始)

@@ -222,13 +222,14 @@ namespace LedControlSystem.Tests
                 LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
                 Get<TextBox>(f, "MarqueeTextBox").Text = "Hello LED board, a line longer than the screen";
                 Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
-                string lt = f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt";
-                int paged = ((IList<Bitmap>)LP.FileToObject(lt)).Count;
                 f.Activate();
                 ComboBox entry = Get<ComboBox>(f, "ContentEntryBox");
                 entry.Focus();
                 entry.SelectedIndex = LedModelInfo.AllSingleEntryMode[1];//连续右移: 一行排开
-                Assert.NotEqual(paged, ((IList<Bitmap>)LP.FileToObject(lt)).Count);
+                // 一行: 长度是这一行的宽(比屏宽), 预览页按屏宽一页页切开它(折行时长度是各行高之和, 每行一页)
+                int w = sub.DisArea.Width, len = sub.Content.Length;
+                Assert.True(len > w, len + " <= " + w);
+                Assert.Equal((len + w - 1) / w, ((IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt")).Count);
             });
         }
 
@@ -272,11 +273,7 @@ namespace LedControlSystem.Tests
                 Assert.True(r.SelectionFont.Bold, "bold");
                 IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt");
                 Assert.Equal(sub.DisArea.Height, pages[0].Height);
-                bool ink = false;
-                for (int x = 0; x < pages[0].Width; x++)
-                    for (int y = 0; y < pages[0].Height; y++)
-                        ink |= pages[0].GetPixel(x, y).ToArgb() != Color.Black.ToArgb();
-                Assert.True(ink);
+                Assert.True(Lit(pages[0]) > 0);
             });
         }
 
@@ -394,10 +391,18 @@ namespace LedControlSystem.Tests
             Run(f =>
             {
                 LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                Get<TextBox>(f, "MarqueeTextBox").Text = "Hi";
+                Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
+                Func<Bitmap> page = () => ((IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt"))[0];
+                Bitmap before = page();
                 Click(f, "DownAdjustButton");
                 Click(f, "DownAdjustButton");
-                Assert.Equal(2, sub.Content.Marquee.OffsetY);
-                Assert.Equal("+002", Get<ToolStripLabel>(f, "AdjustLabel").Text);
+                // 预览页上的字整体下移两行
+                Bitmap after = page();
+                Assert.True(Lit(before) > 0);
+                for (int x = 0; x < before.Width; x++)
+                    for (int y = 2; y < before.Height; y++)
+                        Assert.Equal(before.GetPixel(x, y - 2).ToArgb(), after.GetPixel(x, y).ToArgb());
             });
         }
 

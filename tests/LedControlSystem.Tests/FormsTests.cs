@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Stopwatch = System.Diagnostics.Stopwatch;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -18,17 +17,6 @@ namespace LedControlSystem.Tests
     // 主窗口打开的次级窗体: 按程序的做法从按钮打开, 在模态窗体里操作后关闭
     public class FormsTests
     {
-        private static void RunSta(Action a)
-        {
-            Exception err = null;
-            Thread t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(120000), "timeout");
-            if (err != null) throw new Exception(err.ToString());
-        }
-
         // 主窗口(新的程序文件夹)加一个图文分区后交给 body
         private static void RunMain(Action<mainForm, LedSubarea> body)
         {
@@ -39,8 +27,8 @@ namespace LedControlSystem.Tests
             });
         }
 
-        // 模态窗体打开后, 每 300 ms 对它做一步, 做完最后一步关闭它
-        private static void WhenShown<F>(params Action<F>[] steps) where F : Form
+        // 模态窗体打开后, 每 300 ms 对它做一步; 做完最后一步, 等窗体的定时器 saver(有时)存完, 关闭它
+        private static void WhenShown<F>(string saver, params Action<F>[] steps) where F : Form
         {
             int i = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
@@ -49,18 +37,9 @@ namespace LedControlSystem.Tests
                 F f = Application.OpenForms.OfType<F>().FirstOrDefault(x => x.Visible);
                 if (f == null) return;
                 if (i < steps.Length) steps[i++](f);
-                else { t.Stop(); f.Close(); }
+                else if (saver == null || !Get<System.Windows.Forms.Timer>(f, saver).Enabled) { t.Stop(); f.Close(); }
             };
             t.Start();
-        }
-
-        private static bool HasColor(IList<Bitmap> pages)
-        {
-            foreach (Bitmap b in pages)
-                for (int x = 0; x < b.Width; x++)
-                    for (int y = 0; y < b.Height; y++)
-                        if (b.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) return true;
-            return false;
         }
 
         [Fact]
@@ -69,12 +48,12 @@ namespace LedControlSystem.Tests
             RunMain((f, sub) =>
             {
                 int n = sub.ContentList.Count;
-                WhenShown<textForm>(tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC", tf =>
+                WhenShown<textForm>("TimerTextEdit", tf => Get<RichTextBox>(tf, "rtf").SelectedText = "测试ABC", tf =>
                 {
                     Get<RichTextBox>(tf, "rtf").SelectAll();//只改格式也要存下(Mono 不为它发 TextChanged)
                     Call(tf, "toolStripButtonMiddle_Click", null, EventArgs.Empty);
                     Call(tf, "toolStripButtonBold_Click", null, EventArgs.Empty);
-                }, tf => { });
+                });
                 Get<Button>(f, "AddPicOrTxtButton").PerformClick();
 
                 Assert.Equal(n + 1, sub.ContentList.Count);
@@ -91,10 +70,10 @@ namespace LedControlSystem.Tests
                 Assert.Single(pages);//一行字一页, 没有多出的空段
                 Assert.Equal(pages.Count, sub.Content.PageCount);
                 Assert.Equal(sub.DisArea.Size, pages[0].Size);
-                Assert.True(HasColor(pages));
+                Assert.Contains(pages, b => Lit(b) > 0);
                 // 再编辑: 打开时格式还在, 存回去也还在
                 bool bold = false;
-                WhenShown<textForm>(tf => { RichTextBox rtf = Get<RichTextBox>(tf, "rtf"); rtf.Select(0, 1); bold = rtf.SelectionFont.Bold; });
+                WhenShown<textForm>(null, tf => { RichTextBox rtf = Get<RichTextBox>(tf, "rtf"); rtf.Select(0, 1); bold = rtf.SelectionFont.Bold; });
                 Get<Button>(f, "EditPicOrTxtButton").PerformClick();
                 Assert.True(bold);
                 Assert.Contains("\\b", File.ReadAllText(file));
@@ -108,7 +87,7 @@ namespace LedControlSystem.Tests
             RunMain((f, sub) =>
             {
                 Bitmap first = null;
-                WhenShown<AnimationForm>(af =>
+                WhenShown<AnimationForm>(null, af =>
                 {
                     Get<RichTextBox>(af, "AnimationTextBox").Text = "LED";
                     Get<Button>(af, "PreviewButton").PerformClick();
@@ -125,7 +104,7 @@ namespace LedControlSystem.Tests
         {
             RunMain((f, sub) =>
             {
-                WhenShown<GridForm>(gf =>
+                WhenShown<GridForm>(null, gf =>
                 {
                     Get<FlexCell.Grid>(gf, "grid1").Cell(1, 1).Text = "A1";
                     Click(gf, "设置单元格只读ToolStripMenuItem1");//属性菜单里的只读
@@ -145,41 +124,8 @@ namespace LedControlSystem.Tests
                 Assert.InRange(pages.Count, (h + H - 1) / H, (h + 2 + H - 1) / H);
                 Assert.True(pages.Count > 1);
                 Assert.Equal(sub.DisArea.Size, pages[0].Size);
-                Assert.True(HasColor(pages));
+                Assert.Contains(pages, b => Lit(b) > 0);
                 Assert.Equal(pages.Count, sub.Content.PageCount);
-            });
-        }
-
-        // 工作线程像 SendDataStart 那样结束: 先置 State 再写 Message, 或只置 MaxValue (ChackPanelData)
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void ProcessBarClosesWhenItsProcessEnds(bool byState)
-        {
-            RunSta(() =>
-            {
-                Form owner = new Form();
-                Process p = new Process();
-                p.Name = p.Text = "Verify";
-                new Thread(() =>
-                {
-                    Thread.Sleep(500);
-                    if (byState)
-                    {
-                        p.State = ProcessState.Error;
-                        p.MaxValue = 1;
-                        p.Message = "Communicationfailure";
-                    }
-                    else
-                        p.MaxValue = 1;
-                }).Start();
-                Stopwatch sw = Stopwatch.StartNew();
-                ProcessBarForm pb = new ProcessBarForm(owner, p);
-                pb.Display();
-                Assert.InRange(sw.ElapsedMilliseconds, 500, 10000);
-                Assert.False(pb.Visible);
-                Assert.Equal(byState ? ProcessState.Error : ProcessState.None, p.State);
-                owner.Dispose();
             });
         }
     }

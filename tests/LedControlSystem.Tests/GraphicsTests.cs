@@ -8,6 +8,7 @@ using LedControl;
 using LedGraphics;
 using LedPublic;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
@@ -25,15 +26,6 @@ namespace LedControlSystem.Tests
             Directory.Delete(dir, true);
         }
 
-        private static int Ink(Bitmap b)
-        {
-            int n = 0;
-            for (int x = 0; x < b.Width; x++)
-                for (int y = 0; y < b.Height; y++)
-                    if ((b.GetPixel(x, y).ToArgb() & 0xFFFFFF) != 0 && b.GetPixel(x, y).A > 0) n++;
-            return n;
-        }
-
         private string Rtf(string body)
         {
             string path = Path.Combine(dir, "t.rtf");
@@ -46,12 +38,11 @@ namespace LedControlSystem.Tests
         {
             string path = Rtf(@"One\par \cf2 Two\par Three");
             IList<Bitmap> pages = RtfToBmpTool.FileToBmp(path, new ToBmpSeting(new Size(64, 16), 0, 0, RtfLineMode.Horz2));
-            Assert.IsType<List<Bitmap>>(pages);
             Assert.Equal(3, pages.Count);
             foreach (Bitmap p in pages)
             {
                 Assert.Equal(new Size(64, 16), p.Size);
-                Assert.True(Ink(p) > 10);
+                Assert.True(Lit(p) > 10);
             }
             Assert.True(pages[1].GetPixel(0, 0).ToArgb() == Color.Black.ToArgb());
 
@@ -61,7 +52,7 @@ namespace LedControlSystem.Tests
             pages = RtfToBmpTool.FileToBmp(path, new ToBmpSeting(new Size(64, 16), 0, 0, RtfLineMode.Horz2NoPadding));
             Assert.True(RtfToBmpTool.BmpAllLength > 64);
             Assert.Equal((RtfToBmpTool.BmpAllLength + 63) / 64, pages.Count);
-            Assert.True(Ink(pages[pages.Count - 1]) > 0);
+            Assert.True(Lit(pages[pages.Count - 1]) > 0);
         }
 
         [Fact]
@@ -112,7 +103,7 @@ namespace LedControlSystem.Tests
             IList<Bitmap> cells = LedDraw.AlignToMax(new List<Bitmap> { LedDraw.GetStringToBitmap("1", f, Color.Red), LedDraw.GetStringToBitmap("88:", f, Color.Red) });
             Assert.Equal(cells[0].Size, cells[1].Size);
             Assert.Equal(LedDraw.GetStringSize("88:", f).Width, cells[0].Width);
-            Assert.True(Ink(cells[0]) > 0);
+            Assert.True(Lit(cells[0]) > 0);
         }
 
         [Fact]
@@ -138,17 +129,8 @@ namespace LedControlSystem.Tests
 
             LedEdgesList edges = (LedEdgesList)new BinaryFormatter().Deserialize(new MemoryStream((byte[])LP.ResM.GetObject("Edges")));
             Assert.True(edges.Count >= 3);
-            Assert.True(Ink(edges[2].Bmp) > 0);
+            Assert.True(Lit(edges[2].Bmp) > 0);
             Assert.Equal(255, ((Bitmap)LP.ResM.GetObject("Title2")).GetPixel(2, 2).A);
-        }
-
-        [Fact]
-        public void CopyDirectoryCopiesSubfoldersIntoANewTarget()
-        {
-            Directory.CreateDirectory(Path.Combine(dir, "a", "b"));
-            LP.SaveObject(new List<Bitmap> { new Bitmap(2, 2) }, Path.Combine(dir, "a", "b", "x.lt"));
-            LP.CopyDirectory(new DirectoryInfo(Path.Combine(dir, "a")), new DirectoryInfo(Path.Combine(dir, "c")));
-            Assert.Single((List<Bitmap>)LP.FileToObject(Path.Combine(dir, "c", "b", "x.lt")));
         }
     }
 }

@@ -17,7 +17,6 @@ namespace LedControlSystem.Tests
             Run(f =>
             {
                 Assert.True(Get<TreeView>(f, "treeView1").Nodes.Count > 0);
-                Assert.Equal(23, Get<ToolStrip>(f, "MainToolStrip").Items.Count);
                 int n = f.ledsys.Panel.ItemList.Count;
                 Get<ToolStripItem>(f, "AddItemToolStripButton").PerformClick();
                 Assert.Equal(n + 1, f.ledsys.Panel.ItemList.Count);

@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using FlexCell;
 using LedControl;
 using Xunit;
+using static LedControlSystem.Tests.TestUi;
 
 namespace LedControlSystem.Tests
 {
@@ -16,26 +17,11 @@ namespace LedControlSystem.Tests
         public ModelTests()
         {
             dir = Path.Combine(Path.GetTempPath(), name);
-            Directory.CreateDirectory(LedInformation.LedDataFolder);
         }
 
         public void Dispose()
         {
-            foreach (string d in new[] { dir, LedInformation.LedDataFolder + "/" + name })
-                if (Directory.Exists(d)) Directory.Delete(d, true);
-            File.Delete(LedInformation.LedDataFolder + "/" + name + ".ledprj");
-        }
-
-        private static int Lit(Bitmap b)
-        {
-            int n = 0;
-            for (int x = 0; x < b.Width; x++)
-                for (int y = 0; y < b.Height; y++)
-                {
-                    Color c = b.GetPixel(x, y);
-                    if (c.A > 0 && (c.R > 128 || c.G > 128)) n++;
-                }
-            return n;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
         private LedSubarea Add(LedItem item, LedContentType type, int y)
@@ -44,51 +30,55 @@ namespace LedControlSystem.Tests
             return item.SubareaList[item.SubareaList.Count - 1];
         }
 
-        // 工程 -> 显示屏 -> 两个节目 -> 各种分区, 每次修改自动保存 .ledscr, 再从 .ledprj 打开
+        // 工程 -> 显示屏 -> 两个节目 -> 各种分区, 每次修改自动保存 .ledscr, 再从 .ledprj 打开(在新的程序文件夹里)
         [Fact]
         public void ProjectIsSavedOnEveryChangeAndOpensAgain()
         {
-            LedSystemProject prj = new LedSystemProject(name);
-            prj.PanelList.Add(new LedPanel(LedInformation.LedDataFolder + "\\" + name));
-            LedPanel panel = prj.PanelList[0];
-            panel.ItemList.Add(new LedItem("A"));
-            panel.ItemList.Add(new LedItem("B"));
-            LedItem a = panel.ItemList[0];
-            LedSubarea marquee = Add(a, LedContentType.Show, 0);
-            LedSubarea clock = Add(a, LedContentType.Clock, 16);
-            LedSubarea pic = Add(panel.ItemList[1], LedContentType.Pic, 0);
-            pic.ContentList.Add(new LedContent(LedContentType.LedContentRtf, panel.Dir + "\\1_0_0.rtf"));
-            Add(panel.ItemList[1], LedContentType.Countdown, 16);
-            Add(panel.ItemList[1], LedContentType.Temp, 32);
-            Add(panel.ItemList[1], LedContentType.CLOCK, 48);
-            Assert.True(File.Exists(panel.Dir + "\\" + marquee.Content.Marquee.FileName));
-            Assert.Equal(marquee.Content.FileName, marquee.Content.Marquee.FileName);
-            Assert.True(File.Exists(panel.Dir + "\\1_0_0.rtf"));
+            InFolder(() =>
+            {
+                Directory.CreateDirectory(LedInformation.LedDataFolder);
+                LedSystemProject prj = new LedSystemProject(name);
+                prj.PanelList.Add(new LedPanel(LedInformation.LedDataFolder + "\\" + name));
+                LedPanel panel = prj.PanelList[0];
+                panel.ItemList.Add(new LedItem("A"));
+                panel.ItemList.Add(new LedItem("B"));
+                LedItem a = panel.ItemList[0];
+                LedSubarea marquee = Add(a, LedContentType.Show, 0);
+                LedSubarea clock = Add(a, LedContentType.Clock, 16);
+                LedSubarea pic = Add(panel.ItemList[1], LedContentType.Pic, 0);
+                pic.ContentList.Add(new LedContent(LedContentType.LedContentRtf, panel.Dir + "\\1_0_0.rtf"));
+                Add(panel.ItemList[1], LedContentType.Countdown, 16);
+                Add(panel.ItemList[1], LedContentType.Temp, 32);
+                Add(panel.ItemList[1], LedContentType.CLOCK, 48);
+                Assert.True(File.Exists(panel.Dir + "\\" + marquee.Content.Marquee.FileName));
+                Assert.Equal(marquee.Content.FileName, marquee.Content.Marquee.FileName);
+                Assert.True(File.Exists(panel.Dir + "\\1_0_0.rtf"));
 
-            // 分区内容深处的修改也要保存到显示屏文件
-            clock.Content.Clock.Text = "Time";
-            panel.ItemList[1].SubareaList[3].Content.Dial.Col.H = Color.Green;
-            LedPanel saved;
-            using (FileStream fs = File.OpenRead(panel.Dir + "\\" + name + ".ledscr"))
-                saved = (LedPanel)new BinaryFormatter().Deserialize(fs);
-            Assert.Equal("Time", saved.ItemList[0].SubareaList[1].Content.Clock.Text);
-            Assert.Equal(Color.Green, saved.ItemList[1].SubareaList[3].Content.Dial.Col.H);
+                // 分区内容深处的修改也要保存到显示屏文件
+                clock.Content.Clock.Text = "Time";
+                panel.ItemList[1].SubareaList[3].Content.Dial.Col.H = Color.Green;
+                LedPanel saved;
+                using (FileStream fs = File.OpenRead(panel.Dir + "\\" + name + ".ledscr"))
+                    saved = (LedPanel)new BinaryFormatter().Deserialize(fs);
+                Assert.Equal("Time", saved.ItemList[0].SubareaList[1].Content.Clock.Text);
+                Assert.Equal(Color.Green, saved.ItemList[1].SubareaList[3].Content.Dial.Col.H);
 
-            LedSystemProject back = LedSystemProject.FromFileload(LedInformation.LedDataFolder + "\\" + name + ".ledprj");
-            LedPanel p = back.PanelList[0];
-            Assert.Equal(2, p.ItemList.Count);
-            Assert.Equal(new[] { LedContentType.Marquee, LedContentType.Clock }, new[] { p.ItemList[0].SubareaList[0].SubType, p.ItemList[0].SubareaList[1].SubType });
-            LedItem b = p.ItemList[1];
-            Assert.Equal(4, b.SubareaList.Count);
-            Assert.Equal("1_0_0.rtf", b.SubareaList[0].ContentList[0].FileName);
-            Assert.Same(b.SubareaList[1], b.SubareaList[1].ContentList[0].CountDown.Parent);
-            Assert.Equal(p.Dir, b.SubareaList[2].Dir);
+                LedSystemProject back = LedSystemProject.FromFileload(LedInformation.LedDataFolder + "\\" + name + ".ledprj");
+                LedPanel p = back.PanelList[0];
+                Assert.Equal(2, p.ItemList.Count);
+                Assert.Equal(new[] { LedContentType.Marquee, LedContentType.Clock }, new[] { p.ItemList[0].SubareaList[0].SubType, p.ItemList[0].SubareaList[1].SubType });
+                LedItem b = p.ItemList[1];
+                Assert.Equal(4, b.SubareaList.Count);
+                Assert.Equal("1_0_0.rtf", b.SubareaList[0].ContentList[0].FileName);
+                Assert.Same(b.SubareaList[1], b.SubareaList[1].ContentList[0].CountDown.Parent);
+                Assert.Equal(p.Dir, b.SubareaList[2].Dir);
 
-            // 打开后的对象仍然把修改传到显示屏 (边框事件重新挂上)
-            bool changed = false;
-            p.DataChangeHandlers += (s, e) => changed = true;
-            b.SubareaList[2].Content.Edges.Mode = 2;
-            Assert.True(changed);
+                // 打开后的对象仍然把修改传到显示屏 (边框事件重新挂上)
+                bool changed = false;
+                p.DataChangeHandlers += (s, e) => changed = true;
+                b.SubareaList[2].Content.Edges.Mode = 2;
+                Assert.True(changed);
+            });
         }
 
         // 时钟、倒计时、温度把文字画进分区的显示区

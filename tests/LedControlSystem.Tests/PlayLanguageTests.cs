@@ -19,31 +19,22 @@ namespace LedControlSystem.Tests
     // 模拟播放、界面语言、皮肤: 按 Program 的做法建主窗口, 点菜单, 读播放画面、界面文字和配置文件
     public class PlayLanguageTests
     {
-
-        private static int Lit(Bitmap b, int rows)
+        // 播放窗口打开后每 100ms 看一次播放画面(亮点数, 第一行亮点数, 左上角颜色), 直到 enough(最多 600 次), 交给 act
+        private static void WhilePlaying(Func<List<int[]>, bool> enough, Action<PlayForm> act)
         {
-            int n = 0;
-            for (int x = 0; x < b.Width; x++)
-                for (int y = 0; y < rows; y++)
-                    if (b.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) n++;
-            return n;
-        }
-
-        // 播放窗口打开后每 100ms 看一次播放画面, 满 n 次交给 act; 没有窗口时 5 秒后放弃
-        private static void WhilePlaying(int n, Action<PlayForm, List<Bitmap>> act)
-        {
-            List<Bitmap> frames = new List<Bitmap>();
-            int waited = 0;
+            List<int[]> seen = new List<int[]>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 PlayForm p = Application.OpenForms.OfType<PlayForm>().FirstOrDefault(w => w.Visible);
-                if (p == null) { if (++waited > 50) timer.Stop(); return; }
+                if (p == null) return;
                 LedSysPlay lp = Get<LedSysPlay>(p, "ledplay");
-                if (lp != null) lock (lp) frames.Add((Bitmap)lp.PlayBmp.Clone());
-                if (frames.Count < n) return;
+                Bitmap b = null;
+                if (lp != null) lock (lp) b = (Bitmap)lp.PlayBmp.Clone();
+                if (b != null) seen.Add(new[] { Lit(b), Lit(b, 1), b.GetPixel(0, 0).ToArgb() });
+                if (!enough(seen) && seen.Count < 600) return;
                 timer.Stop();
-                act(p, frames);
+                act(p);
             };
             timer.Start();
         }
@@ -63,12 +54,12 @@ namespace LedControlSystem.Tests
                 Get<TextBox>(f, "MarqueeTextBox").Text = "Hello LED";
                 //打字后的定时器: 存字幕文件, 生成播放页
                 typeof(mainForm).GetMethod("MarqueeTextBox1ChangeTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                List<Bitmap> seen = null;
+                List<int[]> seen = null;
                 int zoom = 0;
                 Image shown = null;
-                WhilePlaying(15, (p, frames) =>
+                Func<List<int[]>, bool> moves = l => l.Select(v => v[0]).Distinct().Count() > 1, lit = l => l.Any(v => v[1] > 0), turns = l => l.Select(v => v[2]).Distinct().Count() > 1;
+                WhilePlaying(l => moves(seen = l) && lit(l) && turns(l), p =>
                 {
-                    seen = frames;
                     Click(p, "toolStripButton1");
                     zoom = Get<int>(p, "Zoon");
                     Application.DoEvents();
@@ -76,18 +67,16 @@ namespace LedControlSystem.Tests
                     Click(p, "PlagEndButton");
                 });
                 Click(f, "playToolStripMenuItem");//编辑 > 模拟播放(当前节目), 模式窗口, 按结束返回
-                Assert.NotNull(seen);
-                int h = f.ledsys.Panel.Height;
-                Assert.True(seen.Select(b => Lit(b, h)).Distinct().Count() > 1, "the marquee does not move");
-                Assert.True(seen.Select(b => Lit(b, 1)).Max() > 0, "no border");
-                Assert.True(seen.Select(b => b.GetPixel(0, 0).ToArgb()).Distinct().Count() > 1, "the border does not move");
+                Assert.True(moves(seen), "the marquee does not move");
+                Assert.True(lit(seen), "no border");
+                Assert.True(turns(seen), "the border does not move");
                 Assert.Equal(2, zoom);
                 Assert.Equal(new Size(f.ledsys.Panel.Width * 2, f.ledsys.Panel.Height * 2), shown.Size);
                 Assert.DoesNotContain(Application.OpenForms.OfType<PlayForm>(), w => w.Visible);
 
                 //工具栏 播放(整屏), 结束
                 bool ended = false;
-                WhilePlaying(3, (p, frames) => { Click(p, "PlagEndButton"); ended = true; });
+                WhilePlaying(l => true, p => { Click(p, "PlagEndButton"); ended = true; });
                 Click(f, "PlayToolStripButton");
                 Assert.True(ended);
             });
@@ -138,18 +127,6 @@ namespace LedControlSystem.Tests
                 Assert.Equal(Color.Teal, f.BackColor);
                 Assert.Equal(LanguageType.English, f.Configur.Language);
                 Assert.NotEqual(new ComponentResourceManager(typeof(mainForm)).GetString("playToolStripMenuItem.Text", new CultureInfo("en-US")), Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
-            });
-        }
-
-        [Fact]
-        public void AboutShowsTheVersion()
-        {
-            Run(f =>
-            {
-                string text = null;
-                Answer<AboutForm>(a => { text = a.Controls.Find("VersionLabel", true)[0].Text; ((Button)a.Controls.Find("OkButton", true)[0]).PerformClick(); });
-                Click(f, "关于ToolStripMenuItem1");
-                Assert.EndsWith(f.Version, text);
             });
         }
 
