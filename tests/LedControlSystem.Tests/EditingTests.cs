@@ -16,21 +16,25 @@ namespace LedControlSystem.Tests
     // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
     public class EditingTests
     {
-        // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next
+        // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next.
+        // 关闭时就停: 同一个文件框很快再打开时, 这次的定时器不会去填下一次的框
         private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
         {
             d.InitialDirectory = Path.GetDirectoryName(path);
             Answer<Form>(w =>
             {
                 System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 300 };
+                EventHandler closed = null;
+                closed = delegate
+                {
+                    if (w.Visible) return;
+                    again.Stop();
+                    w.VisibleChanged -= closed;
+                    if (next != null) Answer<Form>(next);
+                };
+                w.VisibleChanged += closed;
                 again.Tick += delegate
                 {
-                    if (!w.Visible)
-                    {
-                        again.Stop();
-                        if (next != null) Answer<Form>(next);
-                        return;
-                    }
                     Get<ComboBox>(d, "fileNameComboBox").Text = path;
                     Get<Button>(d, "openSaveButton").PerformClick();
                 };

@@ -130,6 +130,19 @@ namespace LedControlSystem.Tests
             });
         }
 
+        // 帮助 > 关于: 打开关于窗口, Esc 关闭它
+        [Fact]
+        public void HelpAboutOpensTheWindowThatEscapeCloses()
+        {
+            Run(f =>
+            {
+                bool shown = false;
+                Answer<AboutForm>(a => { shown = true; Call(a, "ProcessDialogKey", Keys.Escape); });
+                Click(f, "关于ToolStripMenuItem1");
+                Assert.True(shown);
+            });
+        }
+
         [Fact]
         public void ASkinMenuItemChangesTheSkinSetting()
         {

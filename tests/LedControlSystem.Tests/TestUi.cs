@@ -43,29 +43,29 @@ namespace LedControlSystem.Tests
         public static void Run(Action<mainForm> body, Action<mainForm> beforeShow = null)
         {
             Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                mainForm f = null;
+                try
+                {
+                    f = new mainForm();
+                    if (beforeShow != null) beforeShow(f);
+                    f.Show();//Load 载入工程, 开始窗口自己关闭
+                    body(f);
+                }
+                catch (Exception ex) { err = ex; }
+                finally
+                {
+                    foreach (Form w in Application.OpenForms.Cast<Form>().ToArray()) w.Dispose();
+                    if (f != null) f.Dispose();
+                }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
             InFolder(() =>
             {
-                Thread t = new Thread(() =>
-                {
-                    mainForm f = null;
-                    try
-                    {
-                        f = new mainForm();
-                        if (beforeShow != null) beforeShow(f);
-                        f.Show();//Load 载入工程, 开始窗口自己关闭
-                        body(f);
-                    }
-                    catch (Exception ex) { err = ex; }
-                    finally
-                    {
-                        foreach (Form w in Application.OpenForms.Cast<Form>().ToArray()) w.Dispose();
-                        if (f != null) f.Dispose();
-                    }
-                });
-                t.IsBackground = true;
-                t.SetApartmentState(ApartmentState.STA);
                 t.Start();
-                Assert.True(t.Join(120000), "timeout");
+                Assert.True(t.Join(120000), "timeout; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(w => w.GetType().Name + (w.Visible ? "" : " (hidden)"))));
             });
             if (err != null) throw new Exception(err.ToString());
         }
@@ -95,7 +95,7 @@ namespace LedControlSystem.Tests
             return dev;
         }
 
-        // 亮点数: 既不是黑色也不透明的像素(只数前 rows 行)
+        // 亮点数: 不透明且不是黑色的像素(只数前 rows 行)
         public static int Lit(Bitmap b, int rows = int.MaxValue)
         {
             int n = 0;
