@@ -16,21 +16,25 @@ namespace LedControlSystem.Tests
     // 主窗口的编辑工作: 按 Program 的做法建主窗口, 点菜单或调用事件处理, 读模型或存下的文件
     public class EditingTests
     {
-        // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next
+        // 文件框填入 path 后确定(文件框关闭前反复做), 关闭后接着的模式窗口交给 next.
+        // 关闭时就停: 同一个文件框很快再打开时, 这次的定时器不会去填下一次的框
         private static void AnswerFile(FileDialog d, string path, Action<Form> next = null)
         {
             d.InitialDirectory = Path.GetDirectoryName(path);
             Answer<Form>(w =>
             {
                 System.Windows.Forms.Timer again = new System.Windows.Forms.Timer { Interval = 300 };
+                EventHandler closed = null;
+                closed = delegate
+                {
+                    if (w.Visible) return;
+                    again.Stop();
+                    w.VisibleChanged -= closed;
+                    if (next != null) Answer<Form>(next);
+                };
+                w.VisibleChanged += closed;
                 again.Tick += delegate
                 {
-                    if (!w.Visible)
-                    {
-                        again.Stop();
-                        if (next != null) Answer<Form>(next);
-                        return;
-                    }
                     Get<ComboBox>(d, "fileNameComboBox").Text = path;
                     Get<Button>(d, "openSaveButton").PerformClick();
                 };
@@ -222,13 +226,14 @@ namespace LedControlSystem.Tests
                 LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
                 Get<TextBox>(f, "MarqueeTextBox").Text = "Hello LED board, a line longer than the screen";
                 Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
-                string lt = f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt";
-                int paged = ((IList<Bitmap>)LP.FileToObject(lt)).Count;
                 f.Activate();
                 ComboBox entry = Get<ComboBox>(f, "ContentEntryBox");
                 entry.Focus();
                 entry.SelectedIndex = LedModelInfo.AllSingleEntryMode[1];//连续右移: 一行排开
-                Assert.NotEqual(paged, ((IList<Bitmap>)LP.FileToObject(lt)).Count);
+                // 一行: 长度是这一行的宽(比屏宽), 预览页按屏宽一页页切开它(折行时长度是各行高之和, 每行一页)
+                int w = sub.DisArea.Width, len = sub.Content.Length;
+                Assert.True(len > w, len + " <= " + w);
+                Assert.Equal((len + w - 1) / w, ((IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt")).Count);
             });
         }
 
@@ -272,11 +277,7 @@ namespace LedControlSystem.Tests
                 Assert.True(r.SelectionFont.Bold, "bold");
                 IList<Bitmap> pages = (IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt");
                 Assert.Equal(sub.DisArea.Height, pages[0].Height);
-                bool ink = false;
-                for (int x = 0; x < pages[0].Width; x++)
-                    for (int y = 0; y < pages[0].Height; y++)
-                        ink |= pages[0].GetPixel(x, y).ToArgb() != Color.Black.ToArgb();
-                Assert.True(ink);
+                Assert.True(Lit(pages[0]) > 0);
             });
         }
 
@@ -394,10 +395,18 @@ namespace LedControlSystem.Tests
             Run(f =>
             {
                 LedSubarea sub = NewItemWithSubarea(f, "AddMarqueeToolStripMenuItem");
+                Get<TextBox>(f, "MarqueeTextBox").Text = "Hi";
+                Call(f, "MarqueeTextBox1ChangeTimer_Tick", null, EventArgs.Empty);
+                Func<Bitmap> page = () => ((IList<Bitmap>)LP.FileToObject(f.TempDir + "\\" + sub.Content.Marquee.FileName + ".lt"))[0];
+                Bitmap before = page();
                 Click(f, "DownAdjustButton");
                 Click(f, "DownAdjustButton");
-                Assert.Equal(2, sub.Content.Marquee.OffsetY);
-                Assert.Equal("+002", Get<ToolStripLabel>(f, "AdjustLabel").Text);
+                // 预览页上的字整体下移两行
+                Bitmap after = page();
+                Assert.True(Lit(before) > 0);
+                for (int x = 0; x < before.Width; x++)
+                    for (int y = 2; y < before.Height; y++)
+                        Assert.Equal(before.GetPixel(x, y - 2).ToArgb(), after.GetPixel(x, y).ToArgb());
             });
         }
 
