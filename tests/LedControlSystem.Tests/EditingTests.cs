@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LedControl;
 using LedControlDisplay;
@@ -480,7 +479,7 @@ namespace LedControlSystem.Tests
                         MonthCalendar cal = Get<MonthCalendar>(p, "month_calendar");
                         bool painted = false;
                         cal.Paint += delegate { painted = true; };
-                        for (int i = 0; i < 1000 && !painted; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                        Until(() => painted);
                         cal.SetDate(d);
                         Call(cal, "OnDateSelected", new DateRangeEventArgs(d, d));
                     };
