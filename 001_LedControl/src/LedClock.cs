@@ -2767,7 +2767,7 @@ namespace LedControl
 
                         for (int i = 0; i < 10; i++)
 
-                            lsyear.Add(LedDraw.GetStringToBitmap((y_p + i).ToString("d4"), cf, dateColor, dPR.Height));
+                            lsyear.Add(LedDraw.GetStringToBitmap((y_p + i).ToString("d2"), cf, dateColor, dPR.Height));
 
 
 
