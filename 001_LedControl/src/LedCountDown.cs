@@ -382,7 +382,7 @@ namespace LedControl
         bmpdis.Add((Bitmap)bmpSecond.Clone());
         disWidth += bmpSecond.Width;
       }
-      Bitmap countbmp = new Bitmap(disWidth, bmpdis[0].Height);
+      Bitmap countbmp = new Bitmap(Math.Max(disWidth, 1), bmplist[0].Height);
       Graphics countg = Graphics.FromImage(countbmp);
       disWidth=0;
       for (int i = 0; i < bmpdis.Count; i++)
@@ -391,6 +391,10 @@ namespace LedControl
         disWidth += bmpdis[i].Width;
       }
       countg.Dispose();
+      for (int i = 0; i < bmpdis.Count; i++)
+      {
+        bmpdis[i].Dispose();
+      }
 
 
       Rectangle datachart = new Rectangle(0, 0, 0, 0);
