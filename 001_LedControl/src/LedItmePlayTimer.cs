@@ -154,6 +154,8 @@ namespace LedControl
                 }
                 else
                 {
+                    if (endyear < 2000 || endyear >= 2065)
+                        endyear = 2000;
                     return endyear;
                 }
             }
