@@ -892,7 +892,7 @@ namespace LedControl
             // The folder is located under LedDataFolder by panel name, not by dir. The recursive
             // delete removes every file inside it.
             string fileName = LedInformation.LedDataFolder + "\\";
-            if (Directory.Exists(fileName + name)) Directory.Delete(fileName + name,true);
+            if (!string.IsNullOrEmpty(name) && Directory.Exists(fileName + name)) Directory.Delete(fileName + name,true);
         }
     }
 }
