@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 #endregion
@@ -66,6 +67,7 @@ namespace LedControl
       {
         FileStream fs = new FileStream(file, FileMode.Open);
         BinaryFormatter sl = new BinaryFormatter();
+        sl.Binder = new ProjectBinder();
         LedSystemProject prj = (LedSystemProject)sl.Deserialize(fs);
         fs.Close();
         prj.PanelList = new LedPanellist(prj);
@@ -77,6 +79,25 @@ namespace LedControl
       catch
       {
         return null;
+      }
+    }
+    //只允许方案文件和显示屏文件中出现的类型
+    private sealed class ProjectBinder : SerializationBinder
+    {
+      public override Type BindToType(string assemblyName, string typeName)
+      {
+        Type t = Type.GetType(typeName + ", " + assemblyName);
+        if (t != null && Allowed(t))
+          return t;
+        throw new SerializationException(typeName);
+      }
+      private static bool Allowed(Type t)
+      {
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+          return Allowed(t.GetGenericArguments()[0]);
+        return t.Assembly == typeof(LedSystemProject).Assembly || t.Assembly == typeof(LedGraphics.WordStockClass).Assembly
+          || t.Assembly == typeof(System.Drawing.Color).Assembly || t == typeof(System.Net.IPAddress) || t.IsPrimitive
+          || t == typeof(string) || t == typeof(object) || t == typeof(System.Collections.ArrayList);
       }
     }
     //构造
@@ -150,6 +171,7 @@ namespace LedControl
           using (FileStream fs = new FileStream(data_dir + PanelFileList[i], FileMode.Open))
           {
             BinaryFormatter sl = new BinaryFormatter();
+            sl.Binder = new ProjectBinder();
             LedPanel panel = (LedPanel)sl.Deserialize(fs);
             fs.Close();
             PanelList.Add(panel);
