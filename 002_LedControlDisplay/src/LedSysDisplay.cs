@@ -326,7 +326,9 @@ namespace LedControlDisplay
             Graphics tempg = Graphics.FromImage(temp);
 
             tempg.DrawImage(I, p.X, p.Y);
+            tempg.Dispose();
             LedSysSubDraw(temp,new Point(0,0));
+            temp.Dispose();
         }
         public void LedSysSubDraw(System.Drawing.Bitmap I, System.Drawing.Point p)
         {
@@ -343,6 +345,7 @@ namespace LedControlDisplay
             // the content; the destination always covers the full bitmap, scaling each LED pixel
             // up by Zoon without smoothing.
             g.DrawImage(I, new Rectangle(0, 0, Bmp.Width, Bmp.Height), new Rectangle(p.X, p.Y, I.Width, I.Height), GraphicsUnit.Pixel);
+            g.Dispose();
             // Gridding runs after scaling, with Zoon as the cell size, so each cell of the grid
             // frames one LED pixel.
             LedDraw.Gridding(Bmp, Zoon);
