@@ -480,8 +480,8 @@ namespace LedControlSystem
             // With no replies at all, nothing is loaded and the dialog stays open.
             if (FindLed.DataList.Count == 0) return;
 			
-			// Answering No still closes the dialog without changing the project.
-			if(MessageBox.Show(mf.LedResM.GetString("Thecurrenteditingcontentswill") , "Message" , MessageBoxButtons.YesNo)==DialogResult.Yes)
+			// With no board ticked nothing is asked; that and answering No close the dialog without changing the project.
+			if(FindPanelList.Count > 0 && MessageBox.Show(mf.LedResM.GetString("Thecurrenteditingcontentswill") , "Message" , MessageBoxButtons.YesNo)==DialogResult.Yes)
 			{
 				String ledPath = LedControl.LedInformation.LedDataFolder;
 
@@ -518,6 +518,8 @@ namespace LedControlSystem
 		private void FindDeviceForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// The timer is stopped so no tick runs against a closing form.
+			if(FindFlag)
+				FindLed.StopFind();
 			FindFlag=false;
 			UpdataDisplayTimer.Enabled=false;
 			UpdataDisplayTimer.Dispose();

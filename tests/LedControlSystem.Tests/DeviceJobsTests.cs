@@ -282,6 +282,32 @@ namespace LedControlSystem.Tests
             });
         }
 
+        // 一块都不勾就载入: 不问, 工程不动, 搜索窗口关闭
+        [Fact]
+        public void FindDeviceWithNoBoardTickedKeepsTheProject()
+        {
+            Run(f =>
+            {
+                FindLedDevice.SearchIP = IPAddress.Loopback;
+                StartDevice(new LedPanel(96, 48), false);
+                string[] prj = Directory.GetFiles(LedInformation.LedDataFolder, "*.ledprj");
+                bool open = false;
+                Answer<FindOneOKForm>(o => Find<Button>(o, "StopButton").PerformClick());
+                Answer<FindDeviceForm>(d =>
+                {
+                    Until(() => Find<Button>(d, "LoadButton").Enabled);
+                    Find<Button>(d, "AllCancelButton").PerformClick();
+                    Find<Button>(d, "LoadButton").PerformClick();
+                    open = d.Visible;
+                    if (open) d.Close();
+                });
+                Click(f, "LinkToolStripButton");
+                Assert.False(open);
+                Assert.DoesNotContain(f.LedResM.GetString("Thecurrenteditingcontentswill"), boxes);
+                Assert.Equal(prj, Directory.GetFiles(LedInformation.LedDataFolder, "*.ledprj"));
+            });
+        }
+
         [Fact]
         public void SerialTestTestWindowAndUdpTestTalkToTheBoard()
         {
