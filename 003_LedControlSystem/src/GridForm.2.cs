@@ -203,11 +203,15 @@ namespace LedControlSystem
             // bar too.
             while (panel1.HorizontalScroll.Visible)
             {
+                System.Drawing.Size old = this.Size;
                 this.Size = new System.Drawing.Size(this.Width + 20, this.Height);
+                if (this.Size == old) break;
             }
             while (panel1.VerticalScroll.Visible)
             {
+                System.Drawing.Size old = this.Size;
                 this.Size = new System.Drawing.Size(this.Width, this.Height + 20);
+                if (this.Size == old) break;
             }
         }
         #region Menu event handlers
