@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using FlexCell;
@@ -347,6 +348,11 @@ namespace LedControlSystem
             string sFilename = oDialog.FileName;
             //这个参数可以把Excel文件当成一个数据库来处理
             string strConnection = " Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source = " + sFilename + ";Extended Properties=Excel 8.0";
+            bool bCsv = string.Equals(Path.GetExtension(sFilename), ".csv", StringComparison.OrdinalIgnoreCase);
+            if (bCsv)
+            {
+                strConnection = " Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source = " + Path.GetDirectoryName(sFilename) + ";Extended Properties=\"text;HDR=Yes;FMT=Delimited\"";
+            }
             OleDbConnection conn = new OleDbConnection(strConnection);
             conn.Open();
             // Each row of the schema table is one sheet or named range; its "Table_Name" value,
@@ -356,6 +362,11 @@ namespace LedControlSystem
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 listIndex.Add(table.Rows[i]["Table_Name"].ToString());
+            }
+            if (bCsv)
+            {
+                listIndex.Clear();
+                listIndex.Add(Path.GetFileName(sFilename));
             }
             int iIndex = -1;
             // With several sheets the user picks one. A single sheet is taken without asking. If
