@@ -243,11 +243,16 @@ namespace LedControlSystem
 				ContentAttributePanel.Text =LedResM.GetString("CountDown")+LedResM.GetString("Attribute");
 				CountDownTextFontBox.Text =lCd.TextFontName;
 				CountDownTextFontSizeBox.Text =lCd.TextFontSize.ToString();
-				// Only disables the boxes here. Re-enabling them is left to other code.
+				// Disables the boxes for a single base colour and re-enables them otherwise.
 				if (ledsys.Panel.BaseColor.Count == 1)
 				{
 					CountDownColorBox.Enabled = false;
 					CountDownTextColorBox.Enabled = false;
+				}
+				else
+				{
+					CountDownColorBox.Enabled = true;
+					CountDownTextColorBox.Enabled = true;
 				}
 				if(lCd.Mode==LedCountDownModeType.CountUp)
 				{CountDownRadio.Checked =false;CountUpRadio.Checked =true;}
@@ -425,7 +430,7 @@ namespace LedControlSystem
 				else if(subarea.Content.ContentType==LedContentType.GifOrBmp)
 				{
 					var picName = subarea.Dir+"\\"+subarea.Content.FileName;
-					var ext = Path.GetExtension(picName);
+					var ext = Path.GetExtension(picName).ToLowerInvariant();
 					var tBmp = new Bitmap(subarea.DisArea.Size.Width,subarea.DisArea.Size.Height);
 					if (ext == ".bmp")
 					{
@@ -499,14 +504,14 @@ namespace LedControlSystem
 				
 				subareaDis = LedSysSubDisList[subarea.Index];
 				// Text laid out again into fewer pages (continuous left/right entry puts it on one line) stays on its last page.
-				if (subarea.Content.PageCurrent >= bmpList.Count) subarea.Content.PageCurrent = bmpList.Count - 1;
-				if (subarea.Content.Edges.Width > 0)
+				if (subarea.Content.PageCurrent >= bmpList.Count) subarea.Content.PageCurrent = Math.Max(bmpList.Count - 1, 0);
+				if (bmpList.Count > 0 && subarea.Content.Edges.Width > 0)
 				{
 					// PageCurrent must be a valid index into bmpList.
 					subareaDis.LedSysSubDraw(bmpList[subarea.Content.PageCurrent],
 						new Point((int)subarea.Edges.Width, (int)subarea.Edges.Width), EdgesList[subarea.Content.Edges.Num].Bmp);
 				}
-				else subareaDis.LedSysSubDraw(bmpList[subarea.Content.PageCurrent], 
+				else if (bmpList.Count > 0) subareaDis.LedSysSubDraw(bmpList[subarea.Content.PageCurrent], 
 				    new Point((int)subarea.Edges.Width, (int)subarea.Edges.Width));
 				
 				
