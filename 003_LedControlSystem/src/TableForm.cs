@@ -887,6 +887,7 @@ namespace LedControlSystem
                 // Every row gets the first row's height plus one, so rows with different heights
                 // all become the same.
                 rowheight = WordDocLed.Tables[1].Rows[1].Height + 1;
+                tempSubArea.Content.Table.Rows.Clear();
                 for (int i = 1; i <= WordDocLed.Tables[1].Rows.Count; i++)
                 {
                     tempSubArea.Content.Table.Rows.Add(rowheight);
@@ -923,6 +924,7 @@ namespace LedControlSystem
                 // all become the same. A height that Word rejects ends in the catch.
                 rowheight = WordDocLed.Tables[1].Rows[1].Height - 1;
                 columnwidth = WordDocLed.Tables[1].Columns[1].Width + 1;
+                tempSubArea.Content.Table.Rows.Clear();
                 for (int i = 1; i <= WordDocLed.Tables[1].Rows.Count; i++)
                 {
                     tempSubArea.Content.Table.Rows.Add(rowheight);
@@ -953,6 +955,7 @@ namespace LedControlSystem
                 // Every column gets the first column's width plus one, so columns with different
                 // widths all become the same.
                 float columnwidth = WordDocLed.Tables[1].Columns[1].Width + 1;
+                tempSubArea.Content.Table.Column.Clear();
                 for (int i = 1; i <= WordDocLed.Tables[1].Columns.Count; i++)
                 {
                     tempSubArea.Content.Table.Column.Add(columnwidth);
@@ -982,6 +985,7 @@ namespace LedControlSystem
                 // Every column gets the first column's width minus one, so columns with different
                 // widths all become the same.
                 float columnwidth = WordDocLed.Tables[1].Columns[1].Width - 1;
+                tempSubArea.Content.Table.Column.Clear();
                 for (int i = 1; i <= WordDocLed.Tables[1].Columns.Count; i++)
                 {
                     tempSubArea.Content.Table.Column.Add(columnwidth);
