@@ -190,6 +190,7 @@ namespace LedControlSystem
 
 
 
+            bool written = false;
             try
             {
                 FileStream fStream = new FileStream(mf.TempDir + "led.zh", FileMode.Create, FileAccess.Write);
@@ -203,6 +204,7 @@ namespace LedControlSystem
                     File.Delete(ubtn.Tag + "\\led.zh");
                 }
                 File.Move( mf.TempDir+ "led.zh" ,  ubtn.Tag+ "\\led.zh" );
+                written = true;
 
             }
             catch (Exception ex)
@@ -211,8 +213,8 @@ namespace LedControlSystem
             }
 
             System.Threading.Thread.Sleep(500);
-            // Success is judged by whether the file exists on the drive, not by the try block.
-            if (File.Exists(ubtn.Tag + "\\led.zh"))
+            // Success requires the try block to finish and the file to exist on the drive.
+            if (written && File.Exists(ubtn.Tag + "\\led.zh"))
             {
                 MessageBox.Show(mf.LedResM.GetString("USBWriteSuccess"), mf.LedResM.GetString("Prompt"), MessageBoxButtons.OK);
             }
