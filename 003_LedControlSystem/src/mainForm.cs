@@ -472,11 +472,18 @@ namespace LedControlSystem
                 String files = LedControl.LedInformation.LedConfigurFile;
                 if (System.IO.File.Exists(files))
                 {
-                    using (FileStream stream = new FileStream(files, FileMode.Open))
+                    try
                     {
-                        BinaryFormatter formatter = new BinaryFormatter();
-                        Configur = (LedControlOptionConfigur)formatter.Deserialize(stream);
-                        stream.Close();
+                        using (FileStream stream = new FileStream(files, FileMode.Open))
+                        {
+                            BinaryFormatter formatter = new BinaryFormatter();
+                            Configur = (LedControlOptionConfigur)formatter.Deserialize(stream);
+                            stream.Close();
+                        }
+                    }
+                    catch
+                    {
+                        Configur = new LedControlOptionConfigur();
                     }
                 }
                 else

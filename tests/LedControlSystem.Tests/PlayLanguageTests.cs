@@ -106,6 +106,10 @@ namespace LedControlSystem.Tests
                     Assert.Equal(en, Get<ToolStripItem>(next, "playToolStripMenuItem").Text);
                 }
                 finally { next.Dispose(); }
+                File.WriteAllText(LedInformation.LedConfigurFile, "?");//读不出的配置文件: 用默认配置启动
+                next = new mainForm();
+                try { Assert.Equal(new LedControlOptionConfigur().Language, next.Configur.Language); }
+                finally { next.Dispose(); }
                 Click(f, "HebrewToolStripMenuItem");
                 Assert.Equal(res.GetString("playToolStripMenuItem.Text", new CultureInfo("he")), Get<ToolStripItem>(f, "playToolStripMenuItem").Text);
             });
