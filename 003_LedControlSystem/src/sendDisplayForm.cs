@@ -199,9 +199,9 @@ namespace LedControlSystem
                 this.progressBar2.Value = 0;
 
             // ShowDialog blocks until a handler calls Close. The result is rb, which Load sets to
-            // true.
+            // true, and is false when the send ended in a communication failure state.
             this.ShowDialog();
-            return this.rb;
+            return this.rb && this.sed.State != SerialportFunction.PortStateType.COMDisable && this.sed.State != SerialportFunction.PortStateType.COMEnable;
         }
 
         /// <summary>
