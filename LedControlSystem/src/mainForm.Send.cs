@@ -71,14 +71,11 @@ namespace LedControlSystem
             }
             // The status bar is updated only after the device has answered, so it shows the
             // settings that actually responded.
-            string baudText = LedResM.GetString("BaudRate") + ":" + ledsys.Panel.UserBaudrate.ToString();
-            string modelText = LedResM.GetString("Model") + ":" + LedModelInfo.NameList[(int)vTemp];
-            string portText = LedResM.GetString("Port") + ":" + ledsys.Panel.PortName;
             this.BeginInvoke((MethodInvoker)delegate
             {
-                LinkBautRate.Text = baudText;
-                LinkModel.Text = modelText;
-                LinkPort.Text = portText;
+                LinkBautRate.Text = LedResM.GetString("BaudRate") + ":" + ledsys.Panel.UserBaudrate.ToString();
+                LinkModel.Text = LedResM.GetString("Model") + ":" + LedModelInfo.NameList[(int)vTemp];
+                LinkPort.Text = LedResM.GetString("Port") + ":" + ledsys.Panel.PortName;
             });
             // The model read from the device must match the model chosen locally. Otherwise
             // sending stops, even though the link itself worked.
@@ -210,12 +207,10 @@ namespace LedControlSystem
 
             if (IsFinish_2)
             {
-                string baudText = LedResM.GetString("BaudRate") + ":" + ledsys.Panel.UserBaudrate.ToString();
-                string portText = LedResM.GetString("Port") + ":" + ledsys.Panel.PortName;
                 this.BeginInvoke((MethodInvoker)delegate
                 {
-                    LinkBautRate.Text = baudText;
-                    LinkPort.Text = portText;
+                    LinkBautRate.Text = LedResM.GetString("BaudRate") + ":" + ledsys.Panel.UserBaudrate.ToString();
+                    LinkPort.Text = LedResM.GetString("Port") + ":" + ledsys.Panel.PortName;
                 });
 
                 MyProcess.State = ProcessState.Finish; MyProcess.MaxValue = 1;
