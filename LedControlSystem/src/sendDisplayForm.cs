@@ -19,9 +19,9 @@ namespace LedControlSystem
         private System.Windows.Forms.Timer timer1;
         private IContainer components = null;
         private int SuccesedDelay = 0;
-        private bool rb;
-        private int xxx = 0;
-        private SendStateInfo sed;
+        private bool result;
+        private int stateChangeCount = 0;
+        private SendStateInfo sendState;
         private LedGenerateState datastate;
         private int ticount = 0;
         private int frameCntTemp = 0;
@@ -48,7 +48,7 @@ namespace LedControlSystem
             this.BackColor = this.mf.BackColor;
             this.BackgroundImage = this.mf.BackgroundImage;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.rb = true; 
+            this.result = true; 
             this.SuccesedDelay = 0;
         }
 
@@ -64,13 +64,13 @@ namespace LedControlSystem
             this.datastate = (LedGenerateState)sender;
             if (this.datastate.TheEnd)
             {
-                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sed.FramePercent.ToString() + "%  " + this.sed.FrameCnt.ToString() + '/' + this.sed.FrameSum.ToString();
-                // ProgressBar.Value throws outside 0 to Maximum (100), so sed.FramePercent must
+                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sendState.FramePercent.ToString() + "%  " + this.sendState.FrameCnt.ToString() + '/' + this.sendState.FrameSum.ToString();
+                // ProgressBar.Value throws outside 0 to Maximum (100), so sendState.FramePercent must
                 // stay in that range here. Unlike the generating branch, this one has no guard.
-                this.progressBar2.Value = this.sed.FramePercent;
+                this.progressBar2.Value = this.sendState.FramePercent;
                 // Sending counts as finished at 100% or when the link reports COMDisable or
                 // COMEnable. COMRight then closes the dialog with no message.
-                if (this.sed.FramePercent == 100 || this.sed.State == SerialportFunction.PortStateType.COMDisable || this.sed.State == SerialportFunction.PortStateType.COMEnable)
+                if (this.sendState.FramePercent == 100 || this.sendState.State == SerialportFunction.PortStateType.COMDisable || this.sendState.State == SerialportFunction.PortStateType.COMEnable)
                 {
                     // SuccesedDelay is a post-increment shared by both handlers and the timer, and
                     // only Load resets it. The check is false for values 0 to 10, so the dialog
@@ -79,7 +79,7 @@ namespace LedControlSystem
                     if (this.SuccesedDelay++ > 10)
                     {
                         this.timer1.Enabled = false;
-                        switch (this.sed.State)
+                        switch (this.sendState.State)
                         {
                             case SerialportFunction.PortStateType.COMRight:
                                 break;
@@ -116,7 +116,7 @@ namespace LedControlSystem
                 }
             }
 
-            this.xxx++;
+            this.stateChangeCount++;
             // Refresh repaints at once instead of waiting for the next paint message.
             this.Refresh();
         }
@@ -130,17 +130,17 @@ namespace LedControlSystem
         {
             // Only the send state changes here. The generate state set earlier by
             // displaySendMessage or SendStateChange is reused.
-            this.sed = (SendStateInfo)sender;
+            this.sendState = (SendStateInfo)sender;
             if (this.datastate.TheEnd)
             {
-                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sed.FramePercent.ToString() + "%  " + this.sed.FrameCnt.ToString() + '/' + this.sed.FrameSum.ToString();
-                this.progressBar2.Value = this.sed.FramePercent;
-                if (this.sed.FramePercent == 100 || this.sed.State == SerialportFunction.PortStateType.COMDisable || this.sed.State == SerialportFunction.PortStateType.COMEnable)
+                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sendState.FramePercent.ToString() + "%  " + this.sendState.FrameCnt.ToString() + '/' + this.sendState.FrameSum.ToString();
+                this.progressBar2.Value = this.sendState.FramePercent;
+                if (this.sendState.FramePercent == 100 || this.sendState.State == SerialportFunction.PortStateType.COMDisable || this.sendState.State == SerialportFunction.PortStateType.COMEnable)
                 {
                     if (this.SuccesedDelay++ > 10)
                     {
                         this.timer1.Enabled = false;
-                        switch (this.sed.State)
+                        switch (this.sendState.State)
                         {
                             case SerialportFunction.PortStateType.COMRight:
                                 break;
@@ -173,7 +173,7 @@ namespace LedControlSystem
                 }
             }
 
-            this.xxx++;
+            this.stateChangeCount++;
             this.Refresh();
         }
 
@@ -184,7 +184,7 @@ namespace LedControlSystem
         /// <returns>true is succeed.</returns>
         public bool displaySendMessage(LedGenerateState ds)
         {
-            this.sed = ds.SendState;
+            this.sendState = ds.SendState;
             this.datastate = ds;
             this.sendMessageLabel.Text = LP.ResM.GetString("Readytogeneratedata");
             // The timer starts before ShowDialog, so ticks run while the dialog is modal. They
@@ -198,10 +198,10 @@ namespace LedControlSystem
             else
                 this.progressBar2.Value = 0;
 
-            // ShowDialog blocks until a handler calls Close. The result is rb, which Load sets to
+            // ShowDialog blocks until a handler calls Close. The result is result, which Load sets to
             // true, and is false when the send ended in a communication failure state.
             this.ShowDialog();
-            return this.rb && this.sed.State != SerialportFunction.PortStateType.COMDisable && this.sed.State != SerialportFunction.PortStateType.COMEnable;
+            return this.result && this.sendState.State != SerialportFunction.PortStateType.COMDisable && this.sendState.State != SerialportFunction.PortStateType.COMEnable;
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace LedControlSystem
         /// <param name="e">Event.</param>
         private void CancelButton_Click(object sender, EventArgs e)
         {
-            this.rb = false;
+            this.result = false;
         }
 
         /// <summary>
@@ -223,28 +223,28 @@ namespace LedControlSystem
         {
             if (this.datastate.TheEnd)
             {
-                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sed.FramePercent.ToString() + "%  " + this.sed.FrameCnt.ToString() + '/' + this.sed.FrameSum.ToString();
-                this.progressBar2.Value = this.sed.FramePercent;
+                this.sendMessageLabel.Text = LP.ResM.GetString("Sendingdata") + this.sendState.FramePercent.ToString() + "%  " + this.sendState.FrameCnt.ToString() + '/' + this.sendState.FrameSum.ToString();
+                this.progressBar2.Value = this.sendState.FramePercent;
                 // Any change in the frame count restarts the stall counter.
-                if (this.sed.FrameCnt != this.frameCntTemp)
+                if (this.sendState.FrameCnt != this.frameCntTemp)
                     this.ticount = 0;
 
-                this.frameCntTemp = this.sed.FrameCnt;
+                this.frameCntTemp = this.sendState.FrameCnt;
 
                 // If FrameCnt stays the same for 102 ticks, the link is treated as failed. With
                 // the default 100 ms timer interval that is about 10 seconds. The forced
                 // COMDisable then leads to the failure message below.
                 if (this.ticount++ > 100)
                 {
-                    this.sed.State = SerialportFunction.PortStateType.COMDisable;
+                    this.sendState.State = SerialportFunction.PortStateType.COMDisable;
                 }
 
-                if (this.sed.FramePercent == 100 || this.sed.State == SerialportFunction.PortStateType.COMDisable || this.sed.State == SerialportFunction.PortStateType.COMEnable)
+                if (this.sendState.FramePercent == 100 || this.sendState.State == SerialportFunction.PortStateType.COMDisable || this.sendState.State == SerialportFunction.PortStateType.COMEnable)
                 {
                     if (this.SuccesedDelay++ > 10)
                     {
                         this.timer1.Enabled = false;
-                        switch (this.sed.State)
+                        switch (this.sendState.State)
                         {
                             case SerialportFunction.PortStateType.COMRight:
                                 break;
