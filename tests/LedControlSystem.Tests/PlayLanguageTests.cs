@@ -74,9 +74,9 @@ namespace LedControlSystem.Tests
                 Assert.Equal(new Size(f.ledsys.Panel.Width * 2, f.ledsys.Panel.Height * 2), shown.Size);
                 Assert.DoesNotContain(Application.OpenForms.OfType<PlayForm>(), w => w.Visible);
 
-                //工具栏 播放(整屏), 结束
+                //工具栏 播放(整屏), 出了第一帧后结束
                 bool ended = false;
-                WhilePlaying(l => true, p => { Click(p, "PlagEndButton"); ended = true; });
+                WhilePlaying(l => l.Count > 0, p => { Click(p, "PlagEndButton"); ended = true; });
                 Click(f, "PlayToolStripButton");
                 Assert.True(ended);
             });
