@@ -198,7 +198,7 @@ namespace LedControlSystem
             else
                 this.progressBar2.Value = 0;
 
-            // ShowDialog blocks until a handler calls Close. The result is result, which Load sets to
+            // ShowDialog blocks until a handler calls Close. It returns the result field, which Load sets to
             // true, and is false when the send ended in a communication failure state.
             this.ShowDialog();
             return this.result && this.sendState.State != SerialportFunction.PortStateType.COMDisable && this.sendState.State != SerialportFunction.PortStateType.COMEnable;
