@@ -763,9 +763,8 @@ namespace LedControlSystem
             }
             LinkBautRate.Text = LedResM.GetString("BaudRate") + ":" + ledsys.Panel.UserBaudrate.ToString();//波特率
             LinkPort.Text = LedResM.GetString("Port") + ":" + ledsys.Panel.PortName;                      //串口
-            // The model name is looked up by the enum value as an index, so NameList must have an
-            // entry for every model the device can report.
-            LinkModel.Text = LedResM.GetString("Model") + ":" + LedModelInfo.NameList[(int)newpanel.Model];//设备型号
+            // An unknown model (255) shows the enum's own value instead of a name.
+            LinkModel.Text = LedResM.GetString("Model") + ":" + GetModelName(newpanel.Model);//设备型号
             ChackPanelData(newpanel);                                                                                 //比较应用程序类型信息
         }
 
@@ -790,7 +789,7 @@ namespace LedControlSystem
             if (flag != 0)
             {
                 st = "\n\t" + LedResM.GetString("Model") 
-                    + ":" + LedModelInfo.NameList[(int)panel.Model]
+                    + ":" + GetModelName(panel.Model)
                     + "  " + LedResM.GetString("Width") + ":" + panel.Width.ToString()
                     + "  " + LedResM.GetString("Height") + ":" + panel.Height.ToString()
                     + "\n\t";
@@ -821,7 +820,7 @@ namespace LedControlSystem
                 // When nothing differs the online settings are only shown, and the project is left
                 // unchanged.
                 st = "\n\t" + LedResM.GetString("Model")
-                    + ":" + LedModelInfo.NameList[(int)panel.Model] 
+                    + ":" + GetModelName(panel.Model) 
                     + "  " + LedResM.GetString("Width") + ":" + panel.Width.ToString()
                     + "  " + LedResM.GetString("Height") + ":" + panel.Height.ToString()
                     + "\n\t";

@@ -68,6 +68,8 @@ namespace LedControlSystem
                                 MyProcess.State = ProcessState.Ok;
                             }
                             enet.State = EthernetState.Send;
+                            ethwait = 0;
+                            ethwait2 = 0;
                         }
                         else
                         {
@@ -268,6 +270,7 @@ namespace LedControlSystem
                                 case LedCmdType.SetAddr:
                                     ledsys.Panel.UserIP = ledsys.Panel.IP;
                                     ledsys.Panel.UserAddr = ledsys.Panel.Addr;
+                                    enet.UserIP = ledsys.Panel.UserIP;
                                     enet.SendList[2][1] = (byte)ledsys.Panel.UserAddr;
                                     enet.SendList[2][enet.SendList[2].Length - 2] = LedProtocol.GetDataVerify(enet.SendList[2]);
                                     break;
@@ -698,7 +701,7 @@ namespace LedControlSystem
                         readPanel.Model = readModel;
                         LinkBautRate.Text = LedResM.GetString("BaudRate") + ":" + CheckPanel.UserBaudrate.ToString();
                         LinkPort.Text = LedResM.GetString("Port") + ":" + CheckPanel.PortMessage;
-                        LinkModel.Text = LedResM.GetString("Model") + ":" + LedModelInfo.NameList[(int)readPanel.Model];
+                        LinkModel.Text = LedResM.GetString("Model") + ":" + GetModelName(readPanel.Model);
 
                         return readPanel;
                     }

@@ -854,7 +854,7 @@ namespace LedControlSystem
             try
             {
                 string fname =LedInformation.LedDataFolder;
-                using (System.IO.FileStream ifs = new FileStream(fname + "\\" + ledsys.Name + "ledprj", FileMode.Create))
+                using (System.IO.FileStream ifs = new FileStream(fname + "\\" + ledsys.Name + ".ledprj", FileMode.Create))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binFormat = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     binFormat.Serialize(ifs, ledsys);
@@ -904,7 +904,7 @@ namespace LedControlSystem
 
         private  void OnPower()
         {
-            for (int k = 0; k < LedPanel.BaudRateList.Length; k++)
+            for (int k = 0; k <= LedPanel.BaudRateList.Length; k++)
             {
                 LedDataAndSend lds = new LedDataAndSend();
                 LedCmdType[] cs = new LedCmdType[] { LedCmdType.Send_PoweOn}; 
@@ -916,7 +916,7 @@ namespace LedControlSystem
                     MyProcess.State = ProcessState.End;
                     return;
                 }
-                ledsys.Panel.UserBaudrate=LedPanel.BaudRateList[k];
+                if (k < LedPanel.BaudRateList.Length) ledsys.Panel.UserBaudrate=LedPanel.BaudRateList[k];
             }
 
             MyProcess.MaxValue = 1;
